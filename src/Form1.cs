@@ -1,0 +1,791 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.ComponentModel;
+using System.Management;
+using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using Excel = Microsoft.Office.Interop.Excel;
+using PPT = Microsoft.Office.Interop.PowerPoint;
+using System.Text.RegularExpressions;
+using Office = Microsoft.Office.Core;
+using Word = Microsoft.Office.Interop.Word;
+
+
+namespace FileReAID
+{
+    [DesignerGenerated]
+    public partial class Form1 : System.Windows.Forms.Form
+    {
+        public Form1()
+        {
+            Load += Form1_Load;
+            udiskflag = false;
+            rflag = false;
+            DOCapplication ="Word.Application";
+            // This call is required by the designer.
+            InitializeComponent();
+        }
+        bool udiskflag;
+        bool rflag;
+        private Word.Application MyWord;
+        private Word.Document MyDoc;
+        private string DOCapplication;
+
+        private PPT.Application Myppt;
+        private PPT.Presentation Mypresent;
+
+        private Excel.Application MyExcel;
+        private Excel.Application Excelapp;
+        private Excel.Workbook ExcelBook1;
+        private Excel.Worksheet Excelsheet1;
+        private Excel.Worksheet Excelsheet2;
+        private Excel.Worksheet Excelsheet3;
+        private bool WordWasNotRunning;
+        private bool DocWasNotOpened;
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            // GroupBox5 is laid out off to the right in the designer. It is moved over the main
+            // area here, so that showing it covers the grid.
+            GroupBox5.Location = new Point(4, 0);
+            GroupBox5.Width = Width - 20;
+            // The serial shown gets a different suffix and is stored under a different INI key
+            // depending on the mode reported by GetSUID.
+            string sn = Module1.GetSUID(udiskflag);
+            if (udiskflag)
+            {
+                Text = "FileReAID-文档内容批量替换精灵 U盘版 v2024";
+                sn = sn + "FiReAID";
+                TextBoxSN.Text = sn;
+                Module1.WriteStrINI("sec3", "usn1", TextBoxSN.Text, Module1.inifile);
+            }
+            else
+            {
+                sn = sn + "FiRe";
+                TextBoxSN.Text = sn;
+                Module1.WriteStrINI("sec3", "psn1", TextBoxSN.Text, Module1.inifile);
+            }
+        }
+        private void BtnStart_Click(object sender, EventArgs e)
+        {
+            int n,i,j,k,A;
+            string strExt;
+            int pageIndex;
+            // 首先判断是否含有文件
+            if (DGV1.Rows.Count < 1)
+            {
+                Interaction.MsgBox("请先添加文件！", MsgBoxStyle.OkOnly);
+                ToolStripProgressBar1.Value = 0;
+                return;
+            }
+            // DGV2 keeps its blank new-row placeholder at the end, so Count-2 is the index of the
+            // last real pair. With three pairs typed, Count is 4 and n is 2, so the loops below
+            // run over rows 0 to 2. With no pairs, n is -1 and every replace loop is skipped.
+            n = DGV2.Rows.Count-2;
+            // k is the last file index processed. When rflag is unset, it is capped at 2, so only
+            // the first three listed files are touched. DGV1 has no placeholder row, which is why
+            // Count-1 is used here.
+            if (rflag)
+            {
+                k = DGV1.Rows.Count-1;
+            }
+            else if (DGV1.Rows.Count < 3)
+            {
+                k = DGV1.Rows.Count-1;
+            }
+            else
+            {
+                k = 2;
+            }
+
+            bool isword=false, isexcel = false, isppt=false, ishttp=false;
+
+            // This pre-scan decides which Office automation servers to start, so that an
+            // application is only launched when at least one file of its type is in the list.
+            for (i = 0; i <= k; i++)
+            {
+                strExt = Conversions.ToString(DGV1[0, i].Value);
+                // The type is taken from the last five characters of the path, so both "a.doc" and
+                // "a.docx" match "doc". The order of the checks matters: a path is assigned to the
+                // first test that matches.
+                if (!isword && Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "doc", CompareMethod.Binary) > 0)
+                {
+                    isword = true;
+                }
+                else if (!isexcel && Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "xls", CompareMethod.Binary) > 0)
+                {
+                    isexcel = true;
+                }
+                else if (!isppt && Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "ppt", CompareMethod.Binary) > 0)
+                {
+                    isppt = true;
+                }
+
+                if (isword & isexcel & isppt & ishttp)
+                {
+                    break;
+                }
+            }
+            // The WPSMode setting swaps the ProgID used for the Word-type server on the late-bound
+            // CreateObject call below.
+            if (Operators.CompareString(Module1.GetStrFromINI("sec1", "WPSMode", "", Module1.inifile), "True", false) == 0)
+            {
+                DOCapplication = "KWPS.Application";
+            }
+
+            // When DefaultPPTdoc is "False", no Word server is created here.
+            if (isword&& Operators.CompareString(Module1.GetStrFromINI("sec1", "DefaultPPTdoc", "", Module1.inifile), "False", false) != 0)
+            {
+                //提交启用Word
+                MyWord = (Word.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("000209FF-0000-0000-C000-000000000046")));
+
+                MyWord = (Word.Application)Interaction.CreateObject(DOCapplication, "");
+                MyWord.Visible = false;
+                MyWord.DisplayAlerts = Word.WdAlertLevel.wdAlertsNone;
+            }
+            if (isexcel)
+            {
+                //提交启用Excel
+                MyExcel = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+
+                MyExcel = (Excel.Application)Interaction.CreateObject("Excel.Application", "");
+                MyExcel.DisplayAlerts = false;
+            }
+            if (isppt && Operators.CompareString(Module1.GetStrFromINI("sec1", "DefaultPPTdoc", "", Module1.inifile), "False", false) != 0)
+            {
+                //提交启用PowerPoint
+                Myppt = (PPT.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("91493441-5A91-11CF-8700-00AA0060263B")));
+
+                Myppt.DisplayAlerts = PPT.PpAlertLevel.ppAlertsNone;
+            }
+
+            ToolStripProgressBar1.Value = 0;
+
+            for (i = 0; i <= k; i++)
+            {
+                // Progress is i/k scaled to 100. For example, with k = 4 and i = 1 the bar shows
+                // 25. With a single file (k = 0) it shows 100 directly, which avoids dividing by
+                // zero.
+                ToolStripProgressBar1.Value = k > 0 ? (int)Math.Round(i / (double)k * 100d) : 100;
+                strExt = Conversions.ToString(DGV1[0, i].Value);
+                if (Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "doc", CompareMethod.Binary) > 0)
+                {
+                    // Word文档
+                    MyDoc = MyWord.Documents.Open(strExt, ReadOnly: false, Visible: false);
+                    for (A = 0; A <= n; A++)
+                    {
+                        // The Find object is fetched fresh from the whole document content for
+                        // each pair, so every pair's formatting and options start from a cleared
+                        // state.
+                        Word.Find withBlock = MyDoc.Content.Find;
+                        withBlock.ClearFormatting();
+                        withBlock.Text = DGV2[0, A].Value.ToString();
+                        withBlock.Replacement.ClearFormatting();
+                        withBlock.Replacement.Text = DGV2[1, A].Value.ToString();
+                        withBlock.MatchCase = CheckBox1.Checked;
+                        withBlock.MatchWholeWord = CheckBox2.Checked;
+                        withBlock.Execute(Replace: Word.WdReplace.wdReplaceAll);
+                    }
+
+                    ((Word._Document)MyDoc).Close(Word.WdSaveOptions.wdSaveChanges);
+                }
+                else if (Strings.InStr( Strings.LCase(Strings.Right(strExt, 5)), "xls", CompareMethod.Binary) > 0)
+                {
+                    // Excel文档
+                    ExcelBook1 = MyExcel.Workbooks.Open(strExt,Missing.Value,false);
+                    // Worksheets is 1-based in Excel, so A runs from 1 up to the sheet count.
+                    for (pageIndex = ExcelBook1.Worksheets.Count, A = 1; A <= pageIndex; A += 1)
+                    {
+                        // Cells is read through late binding, so a member-name typo here only
+                        // fails at run time.
+                        var cells = NewLateBinding.LateGet(ExcelBook1.Worksheets[A], null, "Cells", new object[0], null, null, null);
+                        {
+                            for (j = 0; j <= n; j++)
+                            {
+                                // CheckBox1.Checked 为false字母大小写不分
+                                object[] args = new object[] { DGV2[0, j].Value.ToString(), DGV2[1, j].Value.ToString(), Excel.XlLookAt.xlWhole, CheckBox1.Checked };
+                                // Only MatchCase is marked for copy-back. If the late-bound call
+                                // hands a value back, it is written into CheckBox1.
+                                bool[] copyBack = new[] { false, false, false, true };
+                                NewLateBinding.LateCall(cells, null, "Replace", args, new[] { "What", "Replacement", "LookAt", "MatchCase" }, null, copyBack, true);
+                                if (copyBack[3])
+                                    CheckBox1.Checked = (bool)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(args[3]), typeof(bool));
+                            }
+                        }
+                        cells = null;
+                    }
+
+                    ExcelBook1.Save();
+                    ((Microsoft.Office.Interop.Excel._Workbook)ExcelBook1).Close(true);
+                }
+                else if (Strings.InStr(Strings.LCase(Strings.Right( strExt, 5)), "ppt", CompareMethod.Binary) > 0)
+                {
+                    // ppt文件
+                    Mypresent = Myppt.Presentations.Open(strExt, Office.MsoTriState.msoFalse, Office.MsoTriState.msoFalse, Office.MsoTriState.msoFalse);
+                    foreach (var sd in Mypresent.Slides)
+                    {
+                        foreach (var shape in (System.Collections.IEnumerable)NewLateBinding.LateGet(sd, null, "Shapes", new object[0], null, null, null))
+                        {
+                            if (Conversions.ToBoolean(NewLateBinding.LateGet(shape, null, "HasTextFrame", new object[0], null, null, null)))
+                            {
+                                for (A = 0; A <= n; A++)
+                                {
+                                    // TextRange is re-read for every pair, so each replacement
+                                    // sees the text left by the previous one.
+                                    object textRange = NewLateBinding.LateGet( NewLateBinding.LateGet(shape, null, "TextFrame", new object[0], null, null, null), null, "TextRange", new object[0], null, null, null);
+                                    object[] args = new object[] { CheckBox1.Checked, CheckBox2.Checked, DGV2[0, A].Value.ToString(), DGV2[1, A].Value.ToString() };
+                                    // The first two arguments, MatchCase and WholeWords, are
+                                    // copy-back slots. Any value returned in them is written into
+                                    // CheckBox1 and CheckBox2.
+                                    bool[] copyBack = new[] { true, true, false, false };
+                                    NewLateBinding.LateCall(textRange, null, "Replace", args, new[] { "MatchCase", "WholeWords" }, null, copyBack, true);
+                                    if (copyBack[0])
+                                        CheckBox1.Checked = (bool)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(args[0]), typeof(bool));
+                                    if (copyBack[1])
+                                        CheckBox2.Checked = (bool)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(args[1]), typeof(bool));
+                                }
+                            }
+                        }
+                    }
+
+                    // Save comes before Close so the changes are kept when the presentation is
+                    // closed.
+                    Mypresent.Save();
+                    Mypresent.Close();
+                }
+                else if ((Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "txt", CompareMethod.Binary) > 0 | Strings.InStr(Strings.LCase(Strings.Right( strExt, 5)), "html", CompareMethod.Binary) > 0) | Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "xml", CompareMethod.Binary) > 0)
+                {
+                    // 实现替换功能。
+                    string strline="";
+                    // The reader is disposed when the using block ends, before WriteAllText runs.
+                    // This ensures the file is no longer held open when it is overwritten.
+                    using (var reader = new StreamReader(strExt))
+                    {
+                        strline = reader.ReadToEnd();
+                        for (A = 0; A <= n; A++)
+                        {
+                            // When matching is case-sensitive, a plain string Replace is used.
+                            // Otherwise the find text is passed through Regex.Escape, so
+                            // characters such as "." or "(" are matched literally rather than as a
+                            // pattern. CheckBox2 has no effect on these text formats.
+                            if (CheckBox1.Checked == true)
+                            {
+                                strline = strline.Replace(DGV2[0, A].Value.ToString(), DGV2[1, A].Value.ToString());
+                            }
+                            else
+                            {
+                                var Reg = new Regex(Regex.Escape(DGV2[0, A].Value.ToString()), RegexOptions.IgnoreCase);
+                                strline = Reg.Replace(strline, DGV2[1, A].Value.ToString());
+                            }
+                        }
+                    }
+                    // The whole file is rewritten through File.WriteAllText after all pairs have
+                    // been applied.
+                    File.WriteAllText(strExt, strline);
+                }
+            }
+            ToolStripStatusLabel1.Text = "已完成";
+        }
+
+        public bool IsString(object value)
+        {
+            return value is string;
+        }
+
+        private void DGV1_DragDrop(object sender, DragEventArgs e)
+        {
+            int i;
+            int n;
+            int A;
+            // 添加文档      
+            i = DGV1.Rows.Count;
+            // i always holds the index of the next row to fill, carried across every type pass.
+            // Each dropped item is checked once per enabled type, so the order of rows is grouped
+            // by type rather than by drop order.
+            if (WordToolStripMenuItem.Checked)
+            {
+                foreach (string s in (string[])e.Data.GetData(DataFormats.FileDrop))
+                {
+                    // Besides the extension test, the first three characters of the file name
+                    // (after the last backslash) must not contain "~$". This keeps Office lock
+                    // files like "~$report.docx" out of the list.
+                    if (File.Exists(s) && Strings.InStr(Strings.LCase(Strings.Right(s, 5)), "doc", CompareMethod.Binary) > 0 && Strings.InStr(Strings.Mid(Strings.Mid(s, Strings.InStrRev(s, "\\", -1, CompareMethod.Binary) + 1), 1, 3), "~$", CompareMethod.Binary) == 0)
+                    {
+                        DGV1.Rows.Add();
+                        DGV1[0, i].Value = s;
+                        i = i + 1;
+                    }
+                }
+            }
+
+            if (ExcelToolStripMenuItem.Checked)
+            {
+                foreach (string s in (string[])e.Data.GetData(DataFormats.FileDrop))
+                {
+                    if (File.Exists(s) && Strings.InStr(Strings.LCase(Strings.Right(s, 5)), "xls", CompareMethod.Binary) > 0 && Strings.InStr(Strings.Mid(Strings.Mid(s, Strings.InStrRev(s, "\\", -1, CompareMethod.Binary) + 1), 1, 3), "~$", CompareMethod.Binary) == 0)
+                    {
+                        DGV1.Rows.Add();
+                        DGV1[0, i].Value = s;
+                        i = i + 1;
+                    }
+                }
+            }
+
+            if (PPTToolStripMenuItem.Checked)
+            {
+                foreach (string s in (string[])e.Data.GetData(DataFormats.FileDrop))
+                {
+                    if (File.Exists(s) && Strings.InStr(Strings.LCase(Strings.Right(s, 5)), "ppt", CompareMethod.Binary) > 0 && Strings.InStr(Strings.Mid(Strings.Mid(s, Strings.InStrRev(s, "\\", -1, CompareMethod.Binary) + 1), 1, 3), "~$", CompareMethod.Binary) == 0)
+                    {
+                        DGV1.Rows.Add();
+                        DGV1[0, i].Value = s;
+                        i = i + 1;
+                    }
+                }
+            }
+
+            if (TXTToolStripMenuItem.Checked)
+            {
+                foreach (string s in (string[])e.Data.GetData(DataFormats.FileDrop))
+                {
+                    if (File.Exists(s) && Strings.InStr(Strings.LCase(Strings.Right(s, 5)), "txt", CompareMethod.Binary) > 0)
+                    {
+                        DGV1.Rows.Add();
+                        DGV1[0, i].Value = s;
+                        i = i + 1;
+                    }
+                }
+            }
+
+            if (HTMLToolStripMenuItem.Checked)
+            {
+                foreach (string s in (string[])e.Data.GetData(DataFormats.FileDrop))
+                {
+                    if (File.Exists(s) && Strings.InStr(Strings.LCase(Strings.Right(s, 5)), "html", CompareMethod.Binary) > 0)
+                    {
+                        DGV1.Rows.Add();
+                        DGV1[0, i].Value = s;
+                        i = i + 1;
+                    }
+                }
+            }
+
+            if (XMLToolStripMenuItem.Checked)
+            {
+                foreach (string s in (string[])e.Data.GetData(DataFormats.FileDrop))
+                {
+                    if (File.Exists(s) && Strings.InStr(Strings.LCase(Strings.Right(s, 5)), "xml", CompareMethod.Binary) > 0)
+                    {
+                        DGV1.Rows.Add();
+                        DGV1[0, i].Value = s;
+                        i = i + 1;
+                    }
+                }
+            }
+
+            // 目录
+            if (WordToolStripMenuItem.Checked)
+            {
+                foreach (string s in (string[])e.Data.GetData(DataFormats.FileDrop))
+                {
+                    // Folders are expanded through Module1.GetAllFiles, and the results are then
+                    // read from ListBox5. ListBox5 is cleared before each folder so that earlier
+                    // results are not added a second time.
+                    if (Directory.Exists(s))
+                    {
+                        ListBox5.Items.Clear();
+                        Module1.GetAllFiles(s, "doc");
+                        Module1.GetAllFiles(s, "docx");
+                        // n is reused here as the last ListBox5 index. When a folder has no
+                        // matches, n is -1 and nothing is added.
+                        for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
+                        {
+                            DGV1.Rows.Add();
+                            DGV1[0, i].Value = RuntimeHelpers.GetObjectValue(ListBox5.Items[A]);
+                            i = i + 1;
+                        }
+                    }
+                }
+            }
+
+            // 目录
+            if (ExcelToolStripMenuItem.Checked)
+            {
+                foreach (string s in (string[])e.Data.GetData(DataFormats.FileDrop))
+                {
+                    if (Directory.Exists(s))
+                    {
+                        ListBox5.Items.Clear();
+                        Module1.GetAllFiles(s, "xls");
+                        Module1.GetAllFiles(s, "xlsx");
+                        for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
+                        {
+                            DGV1.Rows.Add();
+                            DGV1[0, i].Value = RuntimeHelpers.GetObjectValue(ListBox5.Items[A]);
+                            i = i + 1;
+                        }
+                    }
+                }
+            }
+
+            // 目录
+            if (PPTToolStripMenuItem.Checked)
+            {
+                foreach (string s in (string[])e.Data.GetData(DataFormats.FileDrop))
+                {
+                    if (Directory.Exists(s))
+                    {
+                        ListBox5.Items.Clear();
+                        Module1.GetAllFiles(s, "ppt");
+                        Module1.GetAllFiles(s, "pptx");
+                        for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
+                        {
+                            DGV1.Rows.Add();
+                            DGV1[0, i].Value = RuntimeHelpers.GetObjectValue(ListBox5.Items[A]);
+                            i = i + 1;
+                        }
+                    }
+                }
+            }
+
+            // 目录
+            if (TXTToolStripMenuItem.Checked)
+            {
+                foreach (string s in (string[])e.Data.GetData(DataFormats.FileDrop))
+                {
+                    if (Directory.Exists(s))
+                    {
+                        ListBox5.Items.Clear();
+                        Module1.GetAllFiles(s, "txt");
+                        for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
+                        {
+                            DGV1.Rows.Add();
+                            DGV1[0, i].Value = RuntimeHelpers.GetObjectValue(ListBox5.Items[A]);
+                            i = i + 1;
+                        }
+                    }
+                }
+            }
+
+            // 目录
+            if (HTMLToolStripMenuItem.Checked)
+            {
+                foreach (string s in (string[])e.Data.GetData(DataFormats.FileDrop))
+                {
+                    if (Directory.Exists(s))
+                    {
+                        ListBox5.Items.Clear();
+                        Module1.GetAllFiles(s, "html");
+                        for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
+                        {
+                            DGV1.Rows.Add();
+                            DGV1[0, i].Value = RuntimeHelpers.GetObjectValue(ListBox5.Items[A]);
+                            i = i + 1;
+                        }
+                    }
+                }
+            }
+
+            // 目录
+            if (XMLToolStripMenuItem.Checked)
+            {
+                foreach (string s in (string[])e.Data.GetData(DataFormats.FileDrop))
+                {
+                    if (Directory.Exists(s))
+                    {
+                        ListBox5.Items.Clear();
+                        Module1.GetAllFiles(s, "xml");
+                        for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
+                        {
+                            DGV1.Rows.Add();
+                            DGV1[0, i].Value = RuntimeHelpers.GetObjectValue(ListBox5.Items[A]);
+                            i = i + 1;
+                        }
+                    }
+                }
+            }
+
+            // The drop hint labels sit on top of the grid, so they are hidden as soon as any row
+            // exists.
+            if (DGV1.Rows.Count > 0)
+            {
+                Label27.Visible = false;
+                Label1.Visible = false;
+            }
+        }
+
+        private void DGV1_DragEnter(object sender, DragEventArgs e)
+        {
+            // // 检查被拖动的数据是否是想要的格式
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+                // // 允许被拖动的数据移动到此控件
+                e.Effect = DragDropEffects.Move;
+            else
+                // // 其它控件将拖出效果设置为 "None" ，因为不支
+                // // 持移动数据。
+                e.Effect = DragDropEffects.None;
+        }
+
+        private void 添加文件ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // New rows are appended after the existing ones, starting at the current row count.
+            int i = DGV1.Rows.Count;
+            OpenFileDialog1.Filter = "All files(*.*)|*.*|Word|*.doc;*.docx|Excel|*.xls;*.xlsx|PPT|*.ppt;*.pptx|Html|*.html|txt|*.txt|xml|*.xml";
+            OpenFileDialog1.FileName = "";
+            OpenFileDialog1.Multiselect = true;
+            OpenFileDialog1.ShowDialog();
+            if (OpenFileDialog1.FileNames.Length > 0)
+            {
+                // 添加doc文档
+                foreach (string s in OpenFileDialog1.FileNames)
+                {
+                    if (File.Exists(s) && Strings.InStr(Strings.LCase(Strings.Right(s, 5)), "doc", CompareMethod.Binary) > 0 && Strings.InStr(Strings.Mid(Strings.Mid(s, Strings.InStrRev(s, "\\", -1, CompareMethod.Binary) + 1), 1, 3), "~$", CompareMethod.Binary) == 0)
+                    {
+                        DGV1.Rows.Add();
+                        DGV1[0, i].Value = s;
+                        i = i + 1;
+                    }
+                }
+
+                // 添加Excel文档
+                foreach (string s in OpenFileDialog1.FileNames)
+                {
+                    if (File.Exists(s) && Strings.InStr(Strings.LCase(Strings.Right(s, 5)), "xls", CompareMethod.Binary) > 0 && Strings.InStr(Strings.Mid(Strings.Mid(s, Strings.InStrRev(s, "\\", -1, CompareMethod.Binary) + 1), 1, 3), "~$", CompareMethod.Binary) == 0)
+                    {
+                        DGV1.Rows.Add();
+                        DGV1[0, i].Value = s;
+                        i = i + 1;
+                    }
+                }
+
+                // 添加PPT文档
+                foreach (string s in OpenFileDialog1.FileNames)
+                {
+                    if (File.Exists(s) && Strings.InStr(Strings.LCase(Strings.Right(s, 5)), "ppt", CompareMethod.Binary) > 0 && Strings.InStr(Strings.Mid(Strings.Mid(s, Strings.InStrRev(s, "\\", -1, CompareMethod.Binary) + 1), 1, 3), "~$", CompareMethod.Binary) == 0)
+                    {
+                        DGV1.Rows.Add();
+                        DGV1[0, i].Value = s;
+                        i = i + 1;
+                    }
+                }
+
+                // 添加HTML文档
+                foreach (string s in OpenFileDialog1.FileNames)
+                {
+                    if (File.Exists(s) && Strings.InStr(Strings.LCase(Strings.Right(s, 5)), "html", CompareMethod.Binary) > 0)
+                    {
+                        DGV1.Rows.Add();
+                        // Looking up a column by name in DataGridView ignores case, so "colname"
+                        // finds Colname.
+                        DGV1["colname", i].Value = s;
+                        i = i + 1;
+                    }
+                }
+
+                // 添加xml文档
+                foreach (string s in OpenFileDialog1.FileNames)
+                {
+                    if (File.Exists(s) && Strings.InStr(Strings.LCase(Strings.Right(s, 5)), "xml", CompareMethod.Binary) > 0)
+                    {
+                        DGV1.Rows.Add();
+                        DGV1["colname", i].Value = s;
+                        i = i + 1;
+                    }
+                }
+                // 添加txt文档
+                foreach (string s in OpenFileDialog1.FileNames)
+                {
+                    if (File.Exists(s) && Strings.InStr(Strings.LCase(Strings.Right(s, 5)), "txt", CompareMethod.Binary) > 0)
+                    {
+                        DGV1.Rows.Add();
+                        DGV1["colname", i].Value = s;
+                        i = i + 1;
+                    }
+                }
+            }
+
+            if (DGV1.Rows.Count > 0)
+            {
+                Label27.Visible = false;
+                Label1.Visible = false;
+            }
+        }
+
+        private void 清空ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Clearing the file list also restores the hint labels and resets the progress
+            // display.
+            DGV1.Rows.Clear();
+            Label27.Visible = true;
+            Label1.Visible = true;
+            ToolStripProgressBar1.Value = 0;
+            ToolStripStatusLabel1.Text = "";
+        }
+
+        private void 清空ToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            DGV2.Rows.Clear();
+        }
+        private void 打开文件ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (DGV1.Rows.Count < 1)
+            {
+                Interaction.MsgBox("请您添加文件！", MsgBoxStyle.OkOnly);
+                return;
+            }
+
+            // The row under the current cell is opened with Explorer, which hands it to the
+            // program associated with its file type.
+            if (DGV1.CurrentCell.RowIndex > -1)
+            {
+                string splxx = Conversions.ToString(DGV1["colname", DGV1.CurrentCell.RowIndex].Value);
+                if (File.Exists(splxx))
+                {
+                    Interaction.Shell("explorer.exe \"" + splxx + "\"", AppWinStyle.NormalFocus);
+                }
+            }
+        }
+
+        private void ButtonSignin_Click(object sender, EventArgs e)
+        {
+            string eReg;
+
+            if (udiskflag)
+            {
+                eReg = Uencry(TextBoxSN.Text);
+                // The check passes when the expected code appears anywhere inside the typed text,
+                // not only when the two are equal.
+                if (Strings.InStr(TextBoxRe.Text, eReg, CompareMethod.Binary) > 0)
+                {
+                    ButtonSignin.Text = "注册成功!";
+                    ButtonSignin.Enabled = false;
+                    rflag = true;
+                    Label23.Visible = false;
+                    GroupBox5.Visible = false;
+
+
+                    Module1.WriteStrINI("sec3", "ure1", TextBoxRe.Text, Module1.inifile);
+                    Module1.WriteStrINI("sec3", "uflh1", Module1.EncryptDes(TextBoxRe.Text, "KEYPHD01", "IVPHLD01"), Module1.inifile);
+                    Module1.WriteStrINI("sec3", "ufag1", Module1.EncryptDes(TextBoxRe.Text, "KEYPHD02", "IVPHLD02"), Module1.inifile);
+                    Module1.WriteStrINI("sec3", "ufbo1", Module1.EncryptDes(TextBoxRe.Text, "KEYPHD03", "IVPHLD03"), Module1.inifile);
+                }
+                else
+                {
+                    MessageBox.Show("\r\n注册码错误，注意区分大小写哦！\r\n", "注册码错误！", MessageBoxButtons.OK);
+                }
+            }
+            else
+            {
+                eReg = Pencry(TextBoxSN.Text);
+                if (Strings.InStr(TextBoxRe.Text, eReg, CompareMethod.Binary) > 0)
+                {
+                    ButtonSignin.Text = "注册成功!";
+                    ButtonSignin.Enabled = false;
+                    rflag = true;
+                    Label23.Visible = false;
+                    GroupBox5.Visible = false;
+                    Module1.WriteStrINI("sec3", "pre1", TextBoxRe.Text, Module1.inifile);
+                    Module1.WriteStrINI("sec3", "pmb1", Conversions.ToString(Module1.pcMemoryB), Module1.inifile);
+                    Module1.WriteStrINI("sec3", "pflg1", Conversions.ToString(1), Module1.inifile);
+                    Module1.WriteStrINI("sec3", "pma1", Conversions.ToString(Module1.pcMemoryB * 6L + 109582L), Module1.inifile);
+
+                    Module1.WriteStrINI("sec3", "pflh1", Module1.EncryptDes(TextBoxRe.Text, "KEYPHD04", "IVPHLD04"), Module1.inifile);
+                    Module1.WriteStrINI("sec3", "pfag1", Module1.EncryptDes(TextBoxRe.Text, "KEYPHD05", "IVPHLD05"), Module1.inifile);
+                    Module1.WriteStrINI("sec3", "pfbo1", Module1.EncryptDes(Conversions.ToString(Module1.pcMemoryB), "KEYPHD06", "IVPHLD06"), Module1.inifile);
+                }
+                else
+                {
+                    MessageBox.Show("\r\n注册码错误，注意区分大小写哦！\r\n", "注册码错误！", MessageBoxButtons.OK);
+                }
+            }
+        }
+
+        private void 访问官网wwwtorsariacomToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start("https://www.torsaria.example/FileReAID.html");
+        }
+
+        private void Buttonwww_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start("https://www.torsaria.example/FileReAID.html");
+        }
+
+        private void ButtonCopy_Click(object sender, EventArgs e)
+        {
+            string clipboard = Clipboard.GetText();
+            Clipboard.SetText(TextBoxSN.Text);
+        }
+
+        private void ButtonPaste_Click(object sender, EventArgs e)
+        {
+            TextBoxRe.Text = Clipboard.GetText();
+        }
+
+        private void ButtonHide_Click(object sender, EventArgs e)
+        {
+            GroupBox5.Visible = false;
+        }
+
+        /// <summary>
+        /// This stops every process whose name is EXCEL, WINWORD, POWERPNT or WPS, including ones
+        /// the user opened independently of this tool.
+        /// </summary>
+        private void 关闭后台Office进程ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            var ps = new System.Diagnostics.Process();
+            System.Diagnostics.Process[] PsC = System.Diagnostics.Process.GetProcesses();
+            for (int i = 0; i < PsC.Length; i++)
+            {
+                ps = PsC[i];
+                if (Operators.CompareString(ps.ProcessName.ToUpper(), "EXCEL", false) == 0)
+                { ps.Kill(); }
+                if (Operators.CompareString(ps.ProcessName.ToUpper(), "WINWORD", false) == 0)
+                { ps.Kill(); }
+                if (Operators.CompareString(ps.ProcessName.ToUpper(), "POWERPNT", false) == 0)
+                { ps.Kill(); }
+                if (Operators.CompareString(ps.ProcessName.ToUpper(), "WPS", false) == 0)
+                { ps.Kill(); }
+            }
+        }
+
+        private void ToolStripSplitButton2_ButtonClick(object sender, EventArgs e)
+        {
+            FileReAID.My.MyProject.Forms.about.Show();
+        }
+
+        private void DGV2_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
+        {
+            // This only shows a message. The row is still added to the grid.
+            if (rflag == false && DGV2.Rows.Count > 3)
+            {
+                MessageBox.Show("未注册只能替换前三个词啦！", "小精灵提示", MessageBoxButtons.OK);
+            }
+        }
+
+        private void ToolStripSplitButton1_ButtonClick(object sender, EventArgs e)
+        {
+            if (GroupBox5.Visible)
+            {
+                GroupBox5.Visible = false;
+            }
+            else
+            {
+                GroupBox5.Visible = true;
+                // The form is enlarged to at least 580 by 500 so that the registration panel fits
+                // when it is shown.
+                if (Width < 580)
+                {
+                    Width = 580;
+                }
+
+                if (Height < 500)
+                {
+                    Height = 500;
+                }
+            }
+        }
+    }
+}
