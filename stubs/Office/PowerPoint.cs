@@ -1,0 +1,113 @@
+// Stand-in for Microsoft PowerPoint's automation server (Microsoft Office is a host program that
+// isn't here; see README): the members FileReAID calls, working on .pptx files through
+// DocumentFormat.OpenXml.
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+using DocumentFormat.OpenXml.Packaging;
+using Microsoft.Office.Core;
+using A = DocumentFormat.OpenXml.Drawing;
+using P = DocumentFormat.OpenXml.Presentation;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public enum PpAlertLevel { ppAlertsNone = 1 }
+
+    [ProgId("PowerPoint.Application")]
+    public class Application
+    {
+        public PpAlertLevel DisplayAlerts { get; set; }
+        public Presentations Presentations { get; } = new Presentations();
+    }
+
+    public class Presentations
+    {
+        public Presentation Open(string FileName, MsoTriState ReadOnly, MsoTriState Untitled, MsoTriState WithWindow)
+        {
+            return new Presentation(PresentationDocument.Open(OpenXmlText.Check(FileName), ReadOnly != MsoTriState.msoTrue, OpenXmlText.Settings));
+        }
+    }
+
+    public class Presentation
+    {
+        private readonly PresentationDocument package;
+
+        internal Presentation(PresentationDocument package)
+        {
+            this.package = package;
+        }
+
+        public IEnumerable<Slide> Slides
+        {
+            get
+            {
+                var part = package.PresentationPart;
+                return part.Presentation.SlideIdList.Elements<P.SlideId>().Select(id => new Slide((SlidePart)part.GetPartById(id.RelationshipId))).ToList();
+            }
+        }
+
+        public void Save()
+        {
+            package.Save();
+        }
+
+        public void Close()
+        {
+            package.Dispose();
+        }
+    }
+
+    public class Slide
+    {
+        private readonly SlidePart part;
+
+        internal Slide(SlidePart part)
+        {
+            this.part = part;
+        }
+
+        public IEnumerable<Shape> Shapes => part.Slide.Descendants<P.Shape>().Select(s => new Shape(s)).ToList();
+    }
+
+    public class Shape
+    {
+        private readonly P.Shape shape;
+
+        internal Shape(P.Shape shape)
+        {
+            this.shape = shape;
+        }
+
+        public MsoTriState HasTextFrame => shape.TextBody != null ? MsoTriState.msoTrue : MsoTriState.msoFalse;
+
+        public TextFrame TextFrame => new TextFrame(shape.TextBody);
+    }
+
+    public class TextFrame
+    {
+        private readonly P.TextBody body;
+
+        internal TextFrame(P.TextBody body)
+        {
+            this.body = body;
+        }
+
+        public TextRange TextRange => new TextRange(body);
+    }
+
+    public class TextRange
+    {
+        private readonly P.TextBody body;
+
+        internal TextRange(P.TextBody body)
+        {
+            this.body = body;
+        }
+
+        public TextRange Replace(string FindWhat, string ReplaceWhat, bool MatchCase = false, bool WholeWords = false)
+        {
+            OpenXmlText.Replace(body.Elements<A.Paragraph>().Select(p => p.Descendants<A.Text>()), FindWhat, ReplaceWhat, MatchCase, WholeWords);
+            return this;
+        }
+    }
+}
