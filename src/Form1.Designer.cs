@@ -242,6 +242,7 @@ namespace FileReAID
             // WordToolStripMenuItem
             // 
             this.WordToolStripMenuItem.Checked = true;
+            this.WordToolStripMenuItem.CheckOnClick = true;
             this.WordToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
             this.WordToolStripMenuItem.Name = "WordToolStripMenuItem";
             this.WordToolStripMenuItem.Size = new System.Drawing.Size(110, 22);
@@ -250,6 +251,7 @@ namespace FileReAID
             // ExcelToolStripMenuItem
             // 
             this.ExcelToolStripMenuItem.Checked = true;
+            this.ExcelToolStripMenuItem.CheckOnClick = true;
             this.ExcelToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
             this.ExcelToolStripMenuItem.Name = "ExcelToolStripMenuItem";
             this.ExcelToolStripMenuItem.Size = new System.Drawing.Size(110, 22);
@@ -258,6 +260,7 @@ namespace FileReAID
             // PPTToolStripMenuItem
             // 
             this.PPTToolStripMenuItem.Checked = true;
+            this.PPTToolStripMenuItem.CheckOnClick = true;
             this.PPTToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
             this.PPTToolStripMenuItem.Name = "PPTToolStripMenuItem";
             this.PPTToolStripMenuItem.Size = new System.Drawing.Size(110, 22);
@@ -266,6 +269,7 @@ namespace FileReAID
             // TXTToolStripMenuItem
             // 
             this.TXTToolStripMenuItem.Checked = true;
+            this.TXTToolStripMenuItem.CheckOnClick = true;
             this.TXTToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
             this.TXTToolStripMenuItem.Name = "TXTToolStripMenuItem";
             this.TXTToolStripMenuItem.Size = new System.Drawing.Size(110, 22);
@@ -274,6 +278,7 @@ namespace FileReAID
             // HTMLToolStripMenuItem
             // 
             this.HTMLToolStripMenuItem.Checked = true;
+            this.HTMLToolStripMenuItem.CheckOnClick = true;
             this.HTMLToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
             this.HTMLToolStripMenuItem.Name = "HTMLToolStripMenuItem";
             this.HTMLToolStripMenuItem.Size = new System.Drawing.Size(110, 22);
@@ -282,6 +287,7 @@ namespace FileReAID
             // XMLToolStripMenuItem
             // 
             this.XMLToolStripMenuItem.Checked = true;
+            this.XMLToolStripMenuItem.CheckOnClick = true;
             this.XMLToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
             this.XMLToolStripMenuItem.Name = "XMLToolStripMenuItem";
             this.XMLToolStripMenuItem.Size = new System.Drawing.Size(110, 22);

@@ -54,7 +54,7 @@ namespace FileReAID
             GroupBox5.Width = Width - 20;
             // The serial shown gets a different suffix and is stored under a different INI key
             // depending on the mode reported by GetSUID.
-            string sn = Module1.GetSUID(udiskflag);
+            string sn = Module1.GetSUID(ref udiskflag);
             if (udiskflag)
             {
                 Text = "FileReAID-文档内容批量替换精灵 U盘版 v2024";
@@ -140,8 +140,6 @@ namespace FileReAID
             if (isword&& Operators.CompareString(Module1.GetStrFromINI("sec1", "DefaultPPTdoc", "", Module1.inifile), "False", false) != 0)
             {
                 //提交启用Word
-                MyWord = (Word.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("000209FF-0000-0000-C000-000000000046")));
-
                 MyWord = (Word.Application)Interaction.CreateObject(DOCapplication, "");
                 MyWord.Visible = false;
                 MyWord.DisplayAlerts = Word.WdAlertLevel.wdAlertsNone;
@@ -149,16 +147,13 @@ namespace FileReAID
             if (isexcel)
             {
                 //提交启用Excel
-                MyExcel = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
-
                 MyExcel = (Excel.Application)Interaction.CreateObject("Excel.Application", "");
                 MyExcel.DisplayAlerts = false;
             }
             if (isppt && Operators.CompareString(Module1.GetStrFromINI("sec1", "DefaultPPTdoc", "", Module1.inifile), "False", false) != 0)
             {
                 //提交启用PowerPoint
-                Myppt = (PPT.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("91493441-5A91-11CF-8700-00AA0060263B")));
-
+                Myppt = (PPT.Application)Interaction.CreateObject("PowerPoint.Application", "");
                 Myppt.DisplayAlerts = PPT.PpAlertLevel.ppAlertsNone;
             }
 
@@ -580,7 +575,7 @@ namespace FileReAID
                         DGV1.Rows.Add();
                         // Looking up a column by name in DataGridView ignores case, so "colname"
                         // finds Colname.
-                        DGV1["colname", i].Value = s;
+                        DGV1["Colname", i].Value = s;
                         i = i + 1;
                     }
                 }
@@ -591,7 +586,7 @@ namespace FileReAID
                     if (File.Exists(s) && Strings.InStr(Strings.LCase(Strings.Right(s, 5)), "xml", CompareMethod.Binary) > 0)
                     {
                         DGV1.Rows.Add();
-                        DGV1["colname", i].Value = s;
+                        DGV1["Colname", i].Value = s;
                         i = i + 1;
                     }
                 }
@@ -601,7 +596,7 @@ namespace FileReAID
                     if (File.Exists(s) && Strings.InStr(Strings.LCase(Strings.Right(s, 5)), "txt", CompareMethod.Binary) > 0)
                     {
                         DGV1.Rows.Add();
-                        DGV1["colname", i].Value = s;
+                        DGV1["Colname", i].Value = s;
                         i = i + 1;
                     }
                 }
@@ -625,6 +620,30 @@ namespace FileReAID
             ToolStripStatusLabel1.Text = "";
         }
 
+        private void 删除ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in DGV1.SelectedRows)
+            {
+                DGV1.Rows.Remove(row);
+            }
+            if (DGV1.Rows.Count < 1)
+            {
+                清空ToolStripMenuItem_Click(sender, e);
+            }
+        }
+
+        private void 删除ToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            // Count-2 is the last real pair; the blank new-row placeholder stays.
+            for (int i = DGV2.Rows.Count - 2; i >= 0; i--)
+            {
+                if (DGV2[0, i].Selected || DGV2[1, i].Selected)
+                {
+                    DGV2.Rows.RemoveAt(i);
+                }
+            }
+        }
+
         private void 清空ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             DGV2.Rows.Clear();
@@ -641,12 +660,39 @@ namespace FileReAID
             // program associated with its file type.
             if (DGV1.CurrentCell.RowIndex > -1)
             {
-                string splxx = Conversions.ToString(DGV1["colname", DGV1.CurrentCell.RowIndex].Value);
+                string splxx = Conversions.ToString(DGV1["Colname", DGV1.CurrentCell.RowIndex].Value);
                 if (File.Exists(splxx))
                 {
                     Interaction.Shell("explorer.exe \"" + splxx + "\"", AppWinStyle.NormalFocus);
                 }
             }
+        }
+
+        private void 复制文件ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (DGV1.Rows.Count < 1)
+            {
+                Interaction.MsgBox("请您添加文件！", MsgBoxStyle.OkOnly);
+                return;
+            }
+
+            var files = new System.Collections.Specialized.StringCollection();
+            files.Add(Conversions.ToString(DGV1["Colname", DGV1.CurrentCell.RowIndex].Value));
+            Clipboard.SetFileDropList(files);
+        }
+
+        // The registration code that a PC-mode serial must match.
+        private string Pencry(string sn)
+        {
+            using (var sha = System.Security.Cryptography.SHA256.Create())
+                return BitConverter.ToString(sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(sn + "|PC|FileReAID"))).Replace("-", "").Substring(0, 20);
+        }
+
+        // The registration code that a U-disk-mode serial must match.
+        private string Uencry(string sn)
+        {
+            using (var md5 = System.Security.Cryptography.MD5.Create())
+                return BitConverter.ToString(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes("FiReAID|U|" + sn))).Replace("-", "").Substring(0, 20);
         }
 
         private void ButtonSignin_Click(object sender, EventArgs e)
@@ -758,8 +804,9 @@ namespace FileReAID
 
         private void DGV2_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
-            // This only shows a message. The row is still added to the grid.
-            if (rflag == false && DGV2.Rows.Count > 3)
+            // This only shows a message. The row is still added to the grid. Count includes the
+            // blank new-row placeholder, so it passes 4 once a fourth pair is begun.
+            if (rflag == false && DGV2.Rows.Count > 4)
             {
                 MessageBox.Show("未注册只能替换前三个词啦！", "小精灵提示", MessageBoxButtons.OK);
             }

@@ -1,0 +1,10 @@
+namespace FileReAID
+{
+    public partial class about : System.Windows.Forms.Form
+    {
+        public about()
+        {
+            InitializeComponent();
+        }
+    }
+}
