@@ -573,8 +573,8 @@ namespace FileReAID
                     if (File.Exists(s) && Strings.InStr(Strings.LCase(Strings.Right(s, 5)), "html", CompareMethod.Binary) > 0)
                     {
                         DGV1.Rows.Add();
-                        // Looking up a column by name in DataGridView ignores case, so "colname"
-                        // finds Colname.
+                        // The column is looked up by its exact name, Colname: Mono's lookup by
+                        // name is case-sensitive.
                         DGV1["Colname", i].Value = s;
                         i = i + 1;
                     }
