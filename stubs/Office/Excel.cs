@@ -74,16 +74,12 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Worksheet
     {
-        private readonly WorksheetPart part;
-        private readonly SharedStringTablePart strings;
-
         internal Worksheet(WorksheetPart part, SharedStringTablePart strings)
         {
-            this.part = part;
-            this.strings = strings;
+            Cells = new Range(part, strings);
         }
 
-        public Range Cells => new Range(part, strings);
+        public Range Cells { get; }
     }
 
     public class Range
