@@ -79,7 +79,7 @@ namespace FileReAID.Tests
         {
             Assert.Equal("请您添加文件！", MessageOf(() => Form.打开文件ToolStripMenuItem.PerformClick()));
 
-            string record = FakeBrowser();
+            string record = FakeXdgOpen();
             string a = Write("a b.txt");
             Drop(a);
             Form.打开文件ToolStripMenuItem.PerformClick();

@@ -92,9 +92,9 @@ namespace FileReAID.Tests
             return text;
         }
 
-        // Puts a program named xdg-open first on PATH (after the stubs' explorer.exe) that writes
-        // what it is handed to a file, and returns that file's path.
-        protected string FakeBrowser()
+        // Puts on PATH the stubs' explorer.exe and, before it, a program named xdg-open that writes
+        // what it is handed to a file; returns that file's path.
+        protected string FakeXdgOpen()
         {
             string record = Path.Combine(Dir, "opened.txt");
             string bin = Path.Combine(Dir, "bin");
