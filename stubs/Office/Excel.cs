@@ -40,9 +40,10 @@ namespace Microsoft.Office.Interop.Excel
         internal Workbook(SpreadsheetDocument package)
         {
             this.package = package;
+            Worksheets = new Sheets(package.WorkbookPart);
         }
 
-        public Sheets Worksheets => new Sheets(package.WorkbookPart);
+        public Sheets Worksheets { get; }
 
         public void Save()
         {
@@ -85,12 +86,12 @@ namespace Microsoft.Office.Interop.Excel
     public class Range
     {
         private readonly WorksheetPart part;
-        private readonly SharedStringTablePart strings;
+        private readonly List<S.SharedStringItem> strings;
 
         internal Range(WorksheetPart part, SharedStringTablePart strings)
         {
             this.part = part;
-            this.strings = strings;
+            this.strings = strings?.SharedStringTable.Elements<S.SharedStringItem>().ToList();
         }
 
         // Replaces in the sheet's text cells; a changed cell gets its text as an inline string,
@@ -123,7 +124,7 @@ namespace Microsoft.Office.Interop.Excel
             if (cell.DataType.Value == S.CellValues.InlineString)
                 return cell.InlineString?.InnerText;
             if (cell.DataType.Value == S.CellValues.SharedString)
-                return strings.SharedStringTable.Elements<S.SharedStringItem>().ElementAt(int.Parse(cell.CellValue.Text)).InnerText;
+                return strings[int.Parse(cell.CellValue.Text)].InnerText;
             return null;
         }
     }
