@@ -136,151 +136,174 @@ namespace FileReAID
                 DOCapplication = "KWPS.Application";
             }
 
-            // When DefaultPPTdoc is "False", no Word server is created here.
-            if (isword&& Operators.CompareString(Module1.GetStrFromINI("sec1", "DefaultPPTdoc", "", Module1.inifile), "False", false) != 0)
+            try
             {
-                //提交启用Word
-                MyWord = (Word.Application)Interaction.CreateObject(DOCapplication, "");
-                MyWord.Visible = false;
-                MyWord.DisplayAlerts = Word.WdAlertLevel.wdAlertsNone;
-            }
-            if (isexcel)
-            {
-                //提交启用Excel
-                MyExcel = (Excel.Application)Interaction.CreateObject("Excel.Application", "");
-                MyExcel.DisplayAlerts = false;
-            }
-            if (isppt && Operators.CompareString(Module1.GetStrFromINI("sec1", "DefaultPPTdoc", "", Module1.inifile), "False", false) != 0)
-            {
-                //提交启用PowerPoint
-                Myppt = (PPT.Application)Interaction.CreateObject("PowerPoint.Application", "");
-                Myppt.DisplayAlerts = PPT.PpAlertLevel.ppAlertsNone;
-            }
-
-            ToolStripProgressBar1.Value = 0;
-
-            for (i = 0; i <= k; i++)
-            {
-                // Progress is i/k scaled to 100. For example, with k = 4 and i = 1 the bar shows
-                // 25. With a single file (k = 0) it shows 100 directly, which avoids dividing by
-                // zero.
-                ToolStripProgressBar1.Value = k > 0 ? (int)Math.Round(i / (double)k * 100d) : 100;
-                strExt = Conversions.ToString(DGV1[0, i].Value);
-                if (Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "doc", CompareMethod.Binary) > 0)
+                // When DefaultPPTdoc is "False", no Word server is created here.
+                if (isword&& Operators.CompareString(Module1.GetStrFromINI("sec1", "DefaultPPTdoc", "", Module1.inifile), "False", false) != 0)
                 {
-                    // Word文档
-                    MyDoc = MyWord.Documents.Open(strExt, ReadOnly: false, Visible: false);
-                    for (A = 0; A <= n; A++)
-                    {
-                        // The Find object is fetched fresh from the whole document content for
-                        // each pair, so every pair's formatting and options start from a cleared
-                        // state.
-                        Word.Find withBlock = MyDoc.Content.Find;
-                        withBlock.ClearFormatting();
-                        withBlock.Text = DGV2[0, A].Value.ToString();
-                        withBlock.Replacement.ClearFormatting();
-                        withBlock.Replacement.Text = DGV2[1, A].Value.ToString();
-                        withBlock.MatchCase = CheckBox1.Checked;
-                        withBlock.MatchWholeWord = CheckBox2.Checked;
-                        withBlock.Execute(Replace: Word.WdReplace.wdReplaceAll);
-                    }
-
-                    ((Word._Document)MyDoc).Close(Word.WdSaveOptions.wdSaveChanges);
+                    //提交启用Word
+                    MyWord = (Word.Application)Interaction.CreateObject(DOCapplication, "");
+                    MyWord.Visible = false;
+                    MyWord.DisplayAlerts = Word.WdAlertLevel.wdAlertsNone;
                 }
-                else if (Strings.InStr( Strings.LCase(Strings.Right(strExt, 5)), "xls", CompareMethod.Binary) > 0)
+                if (isexcel)
                 {
-                    // Excel文档
-                    ExcelBook1 = MyExcel.Workbooks.Open(strExt,Missing.Value,false);
-                    // Worksheets is 1-based in Excel, so A runs from 1 up to the sheet count.
-                    for (pageIndex = ExcelBook1.Worksheets.Count, A = 1; A <= pageIndex; A += 1)
+                    //提交启用Excel
+                    MyExcel = (Excel.Application)Interaction.CreateObject("Excel.Application", "");
+                    MyExcel.DisplayAlerts = false;
+                }
+                if (isppt && Operators.CompareString(Module1.GetStrFromINI("sec1", "DefaultPPTdoc", "", Module1.inifile), "False", false) != 0)
+                {
+                    //提交启用PowerPoint
+                    Myppt = (PPT.Application)Interaction.CreateObject("PowerPoint.Application", "");
+                    Myppt.DisplayAlerts = PPT.PpAlertLevel.ppAlertsNone;
+                }
+
+                ToolStripProgressBar1.Value = 0;
+
+                for (i = 0; i <= k; i++)
+                {
+                    // Progress is i/k scaled to 100. For example, with k = 4 and i = 1 the bar shows
+                    // 25. With a single file (k = 0) it shows 100 directly, which avoids dividing by
+                    // zero.
+                    ToolStripProgressBar1.Value = k > 0 ? (int)Math.Round(i / (double)k * 100d) : 100;
+                    strExt = Conversions.ToString(DGV1[0, i].Value);
+                    if (Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "doc", CompareMethod.Binary) > 0)
                     {
-                        // Cells is read through late binding, so a member-name typo here only
-                        // fails at run time.
-                        var cells = NewLateBinding.LateGet(ExcelBook1.Worksheets[A], null, "Cells", new object[0], null, null, null);
+                        // Word文档
+                        MyDoc = MyWord.Documents.Open(strExt, ReadOnly: false, Visible: false);
+                        for (A = 0; A <= n; A++)
                         {
-                            for (j = 0; j <= n; j++)
-                            {
-                                // CheckBox1.Checked 为false字母大小写不分
-                                object[] args = new object[] { DGV2[0, j].Value.ToString(), DGV2[1, j].Value.ToString(), Excel.XlLookAt.xlWhole, CheckBox1.Checked };
-                                // Only MatchCase is marked for copy-back. If the late-bound call
-                                // hands a value back, it is written into CheckBox1.
-                                bool[] copyBack = new[] { false, false, false, true };
-                                NewLateBinding.LateCall(cells, null, "Replace", args, new[] { "What", "Replacement", "LookAt", "MatchCase" }, null, copyBack, true);
-                                if (copyBack[3])
-                                    CheckBox1.Checked = (bool)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(args[3]), typeof(bool));
-                            }
+                            // The Find object is fetched fresh from the whole document content for
+                            // each pair, so every pair's formatting and options start from a cleared
+                            // state.
+                            Word.Find withBlock = MyDoc.Content.Find;
+                            withBlock.ClearFormatting();
+                            withBlock.Text = DGV2[0, A].Value.ToString();
+                            withBlock.Replacement.ClearFormatting();
+                            withBlock.Replacement.Text = DGV2[1, A].Value.ToString();
+                            withBlock.MatchCase = CheckBox1.Checked;
+                            withBlock.MatchWholeWord = CheckBox2.Checked;
+                            withBlock.Execute(Replace: Word.WdReplace.wdReplaceAll);
                         }
-                        cells = null;
-                    }
 
-                    ExcelBook1.Save();
-                    ((Microsoft.Office.Interop.Excel._Workbook)ExcelBook1).Close(true);
-                }
-                else if (Strings.InStr(Strings.LCase(Strings.Right( strExt, 5)), "ppt", CompareMethod.Binary) > 0)
-                {
-                    // ppt文件
-                    Mypresent = Myppt.Presentations.Open(strExt, Office.MsoTriState.msoFalse, Office.MsoTriState.msoFalse, Office.MsoTriState.msoFalse);
-                    foreach (var sd in Mypresent.Slides)
+                        ((Word._Document)MyDoc).Close(Word.WdSaveOptions.wdSaveChanges);
+                    }
+                    else if (Strings.InStr( Strings.LCase(Strings.Right(strExt, 5)), "xls", CompareMethod.Binary) > 0)
                     {
-                        foreach (var shape in (System.Collections.IEnumerable)NewLateBinding.LateGet(sd, null, "Shapes", new object[0], null, null, null))
+                        // Excel文档
+                        ExcelBook1 = MyExcel.Workbooks.Open(strExt,Missing.Value,false);
+                        // Worksheets is 1-based in Excel, so A runs from 1 up to the sheet count.
+                        for (pageIndex = ExcelBook1.Worksheets.Count, A = 1; A <= pageIndex; A += 1)
                         {
-                            if (Conversions.ToBoolean(NewLateBinding.LateGet(shape, null, "HasTextFrame", new object[0], null, null, null)))
+                            // Cells is read through late binding, so a member-name typo here only
+                            // fails at run time.
+                            var cells = NewLateBinding.LateGet(ExcelBook1.Worksheets[A], null, "Cells", new object[0], null, null, null);
                             {
-                                for (A = 0; A <= n; A++)
+                                for (j = 0; j <= n; j++)
                                 {
-                                    // TextRange is re-read for every pair, so each replacement
-                                    // sees the text left by the previous one.
-                                    object textRange = NewLateBinding.LateGet( NewLateBinding.LateGet(shape, null, "TextFrame", new object[0], null, null, null), null, "TextRange", new object[0], null, null, null);
-                                    object[] args = new object[] { CheckBox1.Checked, CheckBox2.Checked, DGV2[0, A].Value.ToString(), DGV2[1, A].Value.ToString() };
-                                    // The first two arguments, MatchCase and WholeWords, are
-                                    // copy-back slots. Any value returned in them is written into
-                                    // CheckBox1 and CheckBox2.
-                                    bool[] copyBack = new[] { true, true, false, false };
-                                    NewLateBinding.LateCall(textRange, null, "Replace", args, new[] { "MatchCase", "WholeWords" }, null, copyBack, true);
-                                    if (copyBack[0])
-                                        CheckBox1.Checked = (bool)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(args[0]), typeof(bool));
-                                    if (copyBack[1])
-                                        CheckBox2.Checked = (bool)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(args[1]), typeof(bool));
+                                    // CheckBox1.Checked 为false字母大小写不分
+                                    object[] args = new object[] { DGV2[0, j].Value.ToString(), DGV2[1, j].Value.ToString(), Excel.XlLookAt.xlWhole, CheckBox1.Checked };
+                                    // Only MatchCase is marked for copy-back. If the late-bound call
+                                    // hands a value back, it is written into CheckBox1.
+                                    bool[] copyBack = new[] { false, false, false, true };
+                                    NewLateBinding.LateCall(cells, null, "Replace", args, new[] { "What", "Replacement", "LookAt", "MatchCase" }, null, copyBack, true);
+                                    if (copyBack[3])
+                                        CheckBox1.Checked = (bool)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(args[3]), typeof(bool));
+                                }
+                            }
+                            cells = null;
+                        }
+
+                        ExcelBook1.Save();
+                        ((Microsoft.Office.Interop.Excel._Workbook)ExcelBook1).Close(true);
+                    }
+                    else if (Strings.InStr(Strings.LCase(Strings.Right( strExt, 5)), "ppt", CompareMethod.Binary) > 0)
+                    {
+                        // ppt文件
+                        Mypresent = Myppt.Presentations.Open(strExt, Office.MsoTriState.msoFalse, Office.MsoTriState.msoFalse, Office.MsoTriState.msoFalse);
+                        foreach (var sd in Mypresent.Slides)
+                        {
+                            foreach (var shape in (System.Collections.IEnumerable)NewLateBinding.LateGet(sd, null, "Shapes", new object[0], null, null, null))
+                            {
+                                if (Conversions.ToBoolean(NewLateBinding.LateGet(shape, null, "HasTextFrame", new object[0], null, null, null)))
+                                {
+                                    for (A = 0; A <= n; A++)
+                                    {
+                                        // TextRange is re-read for every pair, so each replacement
+                                        // sees the text left by the previous one.
+                                        object textRange = NewLateBinding.LateGet( NewLateBinding.LateGet(shape, null, "TextFrame", new object[0], null, null, null), null, "TextRange", new object[0], null, null, null);
+                                        object[] args = new object[] { CheckBox1.Checked, CheckBox2.Checked, DGV2[0, A].Value.ToString(), DGV2[1, A].Value.ToString() };
+                                        // The first two arguments, MatchCase and WholeWords, are
+                                        // copy-back slots. Any value returned in them is written into
+                                        // CheckBox1 and CheckBox2.
+                                        bool[] copyBack = new[] { true, true, false, false };
+                                        NewLateBinding.LateCall(textRange, null, "Replace", args, new[] { "MatchCase", "WholeWords" }, null, copyBack, true);
+                                        if (copyBack[0])
+                                            CheckBox1.Checked = (bool)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(args[0]), typeof(bool));
+                                        if (copyBack[1])
+                                            CheckBox2.Checked = (bool)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(args[1]), typeof(bool));
+                                    }
                                 }
                             }
                         }
-                    }
 
-                    // Save comes before Close so the changes are kept when the presentation is
-                    // closed.
-                    Mypresent.Save();
-                    Mypresent.Close();
-                }
-                else if ((Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "txt", CompareMethod.Binary) > 0 | Strings.InStr(Strings.LCase(Strings.Right( strExt, 5)), "html", CompareMethod.Binary) > 0) | Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "xml", CompareMethod.Binary) > 0)
-                {
-                    // 实现替换功能。
-                    string strline="";
-                    // The reader is disposed when the using block ends, before WriteAllText runs.
-                    // This ensures the file is no longer held open when it is overwritten.
-                    using (var reader = new StreamReader(strExt))
+                        // Save comes before Close so the changes are kept when the presentation is
+                        // closed.
+                        Mypresent.Save();
+                        Mypresent.Close();
+                    }
+                    else if ((Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "txt", CompareMethod.Binary) > 0 | Strings.InStr(Strings.LCase(Strings.Right( strExt, 5)), "html", CompareMethod.Binary) > 0) | Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "xml", CompareMethod.Binary) > 0)
                     {
-                        strline = reader.ReadToEnd();
-                        for (A = 0; A <= n; A++)
+                        // 实现替换功能。
+                        string strline="";
+                        // The reader is disposed when the using block ends, before WriteAllText runs.
+                        // This ensures the file is no longer held open when it is overwritten.
+                        using (var reader = new StreamReader(strExt))
                         {
-                            // When matching is case-sensitive, a plain string Replace is used.
-                            // Otherwise the find text is passed through Regex.Escape, so
-                            // characters such as "." or "(" are matched literally rather than as a
-                            // pattern. CheckBox2 has no effect on these text formats.
-                            if (CheckBox1.Checked == true)
+                            strline = reader.ReadToEnd();
+                            for (A = 0; A <= n; A++)
                             {
-                                strline = strline.Replace(DGV2[0, A].Value.ToString(), DGV2[1, A].Value.ToString());
-                            }
-                            else
-                            {
-                                var Reg = new Regex(Regex.Escape(DGV2[0, A].Value.ToString()), RegexOptions.IgnoreCase);
-                                strline = Reg.Replace(strline, DGV2[1, A].Value.ToString());
+                                // When matching is case-sensitive, a plain string Replace is used.
+                                // Otherwise the find text is passed through Regex.Escape, so
+                                // characters such as "." or "(" are matched literally rather than as a
+                                // pattern. CheckBox2 has no effect on these text formats.
+                                if (CheckBox1.Checked == true)
+                                {
+                                    strline = strline.Replace(DGV2[0, A].Value.ToString(), DGV2[1, A].Value.ToString());
+                                }
+                                else
+                                {
+                                    var Reg = new Regex(Regex.Escape(DGV2[0, A].Value.ToString()), RegexOptions.IgnoreCase);
+                                    strline = Reg.Replace(strline, DGV2[1, A].Value.ToString());
+                                }
                             }
                         }
+                        // The whole file is rewritten through File.WriteAllText after all pairs have
+                        // been applied.
+                        File.WriteAllText(strExt, strline);
                     }
-                    // The whole file is rewritten through File.WriteAllText after all pairs have
-                    // been applied.
-                    File.WriteAllText(strExt, strline);
                 }
+            }
+            finally
+            {
+                // The servers started above are ended and let go, also when a file fails, so that
+                // no hidden Office process is left behind.
+                if (MyWord != null)
+                {
+                    ((Word._Application)MyWord).Quit(Word.WdSaveOptions.wdDoNotSaveChanges);
+                }
+                if (MyExcel != null)
+                {
+                    MyExcel.Quit();
+                }
+                if (Myppt != null)
+                {
+                    Myppt.Quit();
+                }
+                MyWord = null;
+                MyExcel = null;
+                Myppt = null;
             }
             ToolStripStatusLabel1.Text = "已完成";
         }

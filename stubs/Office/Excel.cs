@@ -18,6 +18,9 @@ namespace Microsoft.Office.Interop.Excel
     {
         public bool DisplayAlerts { get; set; }
         public Workbooks Workbooks { get; } = new Workbooks();
+
+        // No process stands behind the stand-in: there is nothing to end.
+        public void Quit() { }
     }
 
     public class Workbooks

@@ -18,6 +18,9 @@ namespace Microsoft.Office.Interop.PowerPoint
     {
         public PpAlertLevel DisplayAlerts { get; set; }
         public Presentations Presentations { get; } = new Presentations();
+
+        // No process stands behind the stand-in: there is nothing to end.
+        public void Quit() { }
     }
 
     public class Presentations

@@ -13,14 +13,22 @@ namespace Microsoft.Office.Interop.Word
 
     public enum WdReplace { wdReplaceAll = 2 }
 
-    public enum WdSaveOptions { wdSaveChanges = -1 }
+    public enum WdSaveOptions { wdDoNotSaveChanges = 0, wdSaveChanges = -1 }
+
+    public interface _Application
+    {
+        void Quit(WdSaveOptions SaveChanges);
+    }
 
     [ProgId("Word.Application")]
-    public class Application
+    public class Application : _Application
     {
         public bool Visible { get; set; }
         public WdAlertLevel DisplayAlerts { get; set; }
         public Documents Documents { get; } = new Documents();
+
+        // No process stands behind the stand-in: there is nothing to end.
+        public void Quit(WdSaveOptions SaveChanges) { }
     }
 
     // WPS Office's writer, asked for in WPS mode, answers the same calls.

@@ -49,6 +49,9 @@ namespace FileReAID.Tests
             typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form.DGV1, new object[] { e });
         }
 
+        // The main window's private field of that name.
+        protected object Field(string name) => typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+
         protected List<string> Listed() => Form.DGV1.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToList();
 
         protected void AddPairs(params string[] texts)

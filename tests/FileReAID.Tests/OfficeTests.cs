@@ -1,6 +1,6 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
+using System;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using Xunit;
@@ -44,7 +44,7 @@ namespace FileReAID.Tests
 
             Module1.WriteStrINI("sec1", "WPSMode", "True", Module1.inifile);
             Replace(true, true, Docx("wps.docx"));
-            Assert.Equal("KWPS.Application", typeof(Form1).GetField("DOCapplication", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form));
+            Assert.Equal("KWPS.Application", Field("DOCapplication"));
             Assert.Equal(Paragraphs(exact), Paragraphs(Path.Combine(Dir, "wps.docx")));
         }
 
@@ -123,6 +123,17 @@ namespace FileReAID.Tests
             Replace(false, false, loose);
             Assert.Equal(new[] { "Hello earth, hellos hi", "World hi" }, Texts(exact));
             Assert.Equal(new[] { "hi earth, his hi", "earth hi" }, Texts(loose));
+        }
+
+        [Fact]
+        public void OfficeServersAreEndedAfterARunAndAfterAFileFails()
+        {
+            AddPairs("cat", "dog");
+            Replace(true, false, Docx("a.docx"), Xlsx("b.xlsx"), Pptx("c.pptx"));
+            Assert.All(new[] { "MyWord", "MyExcel", "Myppt" }, name => Assert.Null(Field(name)));
+
+            Assert.Throws<NotSupportedException>(() => Replace(true, false, Write("old.doc"), Xlsx("d.xlsx"), Pptx("e.pptx")));
+            Assert.All(new[] { "MyWord", "MyExcel", "Myppt" }, name => Assert.Null(Field(name)));
         }
     }
 }

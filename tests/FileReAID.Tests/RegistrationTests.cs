@@ -1,5 +1,4 @@
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -7,7 +6,7 @@ namespace FileReAID.Tests
 {
     public class RegistrationTests : FormTest
     {
-        private bool Registered => (bool)typeof(Form1).GetField("rflag", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        private bool Registered => (bool)Field("rflag");
 
         [Fact]
         public void PanelButtonsAndAWrongCode()
