@@ -138,7 +138,8 @@ namespace FileReAID
 
             try
             {
-                // When DefaultPPTdoc is "False", no Word server is created here.
+                // When DefaultPPTdoc is "False", no Word or PowerPoint server is created here, and
+                // Word and PowerPoint files are left as they are.
                 if (isword&& Operators.CompareString(Module1.GetStrFromINI("sec1", "DefaultPPTdoc", "", Module1.inifile), "False", false) != 0)
                 {
                     //提交启用Word
@@ -171,6 +172,10 @@ namespace FileReAID
                     if (Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "doc", CompareMethod.Binary) > 0)
                     {
                         // Word文档
+                        if (MyWord == null)
+                        {
+                            continue;
+                        }
                         MyDoc = MyWord.Documents.Open(strExt, ReadOnly: false, Visible: false);
                         for (A = 0; A <= n; A++)
                         {
@@ -221,6 +226,10 @@ namespace FileReAID
                     else if (Strings.InStr(Strings.LCase(Strings.Right( strExt, 5)), "ppt", CompareMethod.Binary) > 0)
                     {
                         // ppt文件
+                        if (Myppt == null)
+                        {
+                            continue;
+                        }
                         Mypresent = Myppt.Presentations.Open(strExt, Office.MsoTriState.msoFalse, Office.MsoTriState.msoFalse, Office.MsoTriState.msoFalse);
                         foreach (var sd in Mypresent.Slides)
                         {

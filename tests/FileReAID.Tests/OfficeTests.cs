@@ -46,6 +46,12 @@ namespace FileReAID.Tests
             Replace(true, true, Docx("wps.docx"));
             Assert.Equal("KWPS.Application", Field("DOCapplication"));
             Assert.Equal(Paragraphs(exact), Paragraphs(Path.Combine(Dir, "wps.docx")));
+
+            Module1.WriteStrINI("sec1", "DefaultPPTdoc", "False", Module1.inifile);
+            string off = Docx("off.docx");
+            Replace(true, true, off, Pptx("off.pptx"));
+            Assert.Equal(new[] { "Cat and cats. Category", "A cat" }, Paragraphs(off));
+            Assert.Equal("已完成", Form.ToolStripStatusLabel1.Text);
         }
 
         private string Xlsx(string name)
