@@ -84,6 +84,8 @@ namespace FileReAID
             // DGV2 keeps its blank new-row placeholder at the end, so Count-2 is the index of the
             // last real pair. With three pairs typed, Count is 4 and n is 2, so the loops below
             // run over rows 0 to 2. With no pairs, n is -1 and every replace loop is skipped.
+            // A replacement cell left empty holds null: Convert.ToString reads it as "", so the
+            // found text is deleted.
             n = DGV2.Rows.Count-2;
             // k is the last file index processed. When rflag is unset, it is capped at 2, so only
             // the first three listed files are touched. DGV1 has no placeholder row, which is why
@@ -186,7 +188,7 @@ namespace FileReAID
                             withBlock.ClearFormatting();
                             withBlock.Text = DGV2[0, A].Value.ToString();
                             withBlock.Replacement.ClearFormatting();
-                            withBlock.Replacement.Text = DGV2[1, A].Value.ToString();
+                            withBlock.Replacement.Text = Convert.ToString(DGV2[1, A].Value);
                             withBlock.MatchCase = CheckBox1.Checked;
                             withBlock.MatchWholeWord = CheckBox2.Checked;
                             withBlock.Execute(Replace: Word.WdReplace.wdReplaceAll);
@@ -208,7 +210,7 @@ namespace FileReAID
                                 for (j = 0; j <= n; j++)
                                 {
                                     // CheckBox1.Checked 为false字母大小写不分
-                                    object[] args = new object[] { DGV2[0, j].Value.ToString(), DGV2[1, j].Value.ToString(), Excel.XlLookAt.xlWhole, CheckBox1.Checked };
+                                    object[] args = new object[] { DGV2[0, j].Value.ToString(), Convert.ToString(DGV2[1, j].Value), Excel.XlLookAt.xlWhole, CheckBox1.Checked };
                                     // Only MatchCase is marked for copy-back. If the late-bound call
                                     // hands a value back, it is written into CheckBox1.
                                     bool[] copyBack = new[] { false, false, false, true };
@@ -242,7 +244,7 @@ namespace FileReAID
                                         // TextRange is re-read for every pair, so each replacement
                                         // sees the text left by the previous one.
                                         object textRange = NewLateBinding.LateGet( NewLateBinding.LateGet(shape, null, "TextFrame", new object[0], null, null, null), null, "TextRange", new object[0], null, null, null);
-                                        object[] args = new object[] { CheckBox1.Checked, CheckBox2.Checked, DGV2[0, A].Value.ToString(), DGV2[1, A].Value.ToString() };
+                                        object[] args = new object[] { CheckBox1.Checked, CheckBox2.Checked, DGV2[0, A].Value.ToString(), Convert.ToString(DGV2[1, A].Value) };
                                         // The first two arguments, MatchCase and WholeWords, are
                                         // copy-back slots. Any value returned in them is written into
                                         // CheckBox1 and CheckBox2.
@@ -276,15 +278,16 @@ namespace FileReAID
                                 // When matching is case-sensitive, a plain string Replace is used.
                                 // Otherwise the find text is passed through Regex.Escape, so
                                 // characters such as "." or "(" are matched literally rather than as a
-                                // pattern. CheckBox2 has no effect on these text formats.
+                                // pattern, and each "$" of the replacement is doubled so that it is put in as
+                                // it is. CheckBox2 has no effect on these text formats.
                                 if (CheckBox1.Checked == true)
                                 {
-                                    strline = strline.Replace(DGV2[0, A].Value.ToString(), DGV2[1, A].Value.ToString());
+                                    strline = strline.Replace(DGV2[0, A].Value.ToString(), Convert.ToString(DGV2[1, A].Value));
                                 }
                                 else
                                 {
                                     var Reg = new Regex(Regex.Escape(DGV2[0, A].Value.ToString()), RegexOptions.IgnoreCase);
-                                    strline = Reg.Replace(strline, DGV2[1, A].Value.ToString());
+                                    strline = Reg.Replace(strline, Convert.ToString(DGV2[1, A].Value).Replace("$", "$$"));
                                 }
                             }
                         }

@@ -18,15 +18,15 @@ namespace FileReAID.Tests
         {
             string a = Write("a.txt", "Price (old) is 1.5 and price is 1x5");
             string b = Write("b.html", "<p>Price (old)</p>");
-            AddPairs("price (old)", "cost", "1.5", "2");
+            AddPairs("price (old)", "cost", "1.5", "2", "1x5", null);
 
             Replace(true, false, a, b);
-            Assert.Equal("Price (old) is 2 and price is 1x5", Read(a));
+            Assert.Equal("Price (old) is 2 and price is ", Read(a));
             Assert.Equal("<p>Price (old)</p>", Read(b));
             Assert.Equal("已完成", Form.ToolStripStatusLabel1.Text);
 
             Replace(false, false, a, b);
-            Assert.Equal("cost is 2 and price is 1x5", Read(a));
+            Assert.Equal("cost is 2 and price is ", Read(a));
             Assert.Equal("<p>cost</p>", Read(b));
         }
 

@@ -35,11 +35,11 @@ namespace FileReAID.Tests
         [Fact]
         public void WordHonoursMatchCaseAndWholeWord()
         {
-            AddPairs("cat", "dog", "A", "One");
+            AddPairs("cat", "dog", "A", "One", "and", null);
             string exact = Docx("exact.docx"), loose = Docx("loose.docx");
             Replace(true, true, exact);
             Replace(false, false, loose);
-            Assert.Equal(new[] { "Cat and cats. Category", "One dog" }, Paragraphs(exact));
+            Assert.Equal(new[] { "Cat  cats. Category", "One dog" }, Paragraphs(exact));
             Assert.Equal(new[] { "dog Onend dogs. dogegory", "One dog" }, Paragraphs(loose));
 
             Module1.WriteStrINI("sec1", "WPSMode", "True", Module1.inifile);
@@ -89,12 +89,12 @@ namespace FileReAID.Tests
         [Fact]
         public void ExcelReplacesWholeCellsOnEverySheet()
         {
-            AddPairs("Apple", "Pear");
+            AddPairs("Apple", "Pear", "apple pie", null);
             string exact = Xlsx("exact.xlsx"), loose = Xlsx("loose.xlsx");
             Replace(true, false, exact);
             Replace(false, false, loose);
             Assert.All(Cells(exact), sheet => Assert.Equal(new[] { "Pear", "apple", "Apple pie" }, sheet));
-            Assert.All(Cells(loose), sheet => Assert.Equal(new[] { "Pear", "Pear", "Apple pie" }, sheet));
+            Assert.All(Cells(loose), sheet => Assert.Equal(new[] { "Pear", "Pear", "" }, sheet));
         }
 
         private string Pptx(string name)
@@ -123,11 +123,11 @@ namespace FileReAID.Tests
         [Fact]
         public void PowerPointReplacesInEveryTextShapeHonouringBothOptions()
         {
-            AddPairs("hello", "hi", "world", "earth");
+            AddPairs("hello", "hi", "world", "earth", "hellos", null);
             string exact = Pptx("exact.pptx"), loose = Pptx("loose.pptx");
             Replace(true, true, exact);
             Replace(false, false, loose);
-            Assert.Equal(new[] { "Hello earth, hellos hi", "World hi" }, Texts(exact));
+            Assert.Equal(new[] { "Hello earth,  hi", "World hi" }, Texts(exact));
             Assert.Equal(new[] { "hi earth, his hi", "earth hi" }, Texts(loose));
         }
 
