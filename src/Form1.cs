@@ -244,12 +244,19 @@ namespace FileReAID
                                         // TextRange is re-read for every pair, so each replacement
                                         // sees the text left by the previous one.
                                         object textRange = NewLateBinding.LateGet( NewLateBinding.LateGet(shape, null, "TextFrame", new object[0], null, null, null), null, "TextRange", new object[0], null, null, null);
-                                        object[] args = new object[] { CheckBox1.Checked, CheckBox2.Checked, DGV2[0, A].Value.ToString(), Convert.ToString(DGV2[1, A].Value) };
+                                        object[] args = new object[] { CheckBox1.Checked, CheckBox2.Checked, 0, DGV2[0, A].Value.ToString(), Convert.ToString(DGV2[1, A].Value) };
                                         // The first two arguments, MatchCase and WholeWords, are
                                         // copy-back slots. Any value returned in them is written into
                                         // CheckBox1 and CheckBox2.
-                                        bool[] copyBack = new[] { true, true, false, false };
-                                        NewLateBinding.LateCall(textRange, null, "Replace", args, new[] { "MatchCase", "WholeWords" }, null, copyBack, true);
+                                        bool[] copyBack = new[] { true, true, false, false, false };
+                                        // Replace changes only the first match after the character
+                                        // at After and returns the replaced text's range (null when
+                                        // none is left), so it is called again past each one.
+                                        object found;
+                                        while ((found = NewLateBinding.LateGet(textRange, null, "Replace", args, new[] { "MatchCase", "WholeWords", "After" }, null, copyBack)) != null)
+                                        {
+                                            args[2] = Conversions.ToInteger(NewLateBinding.LateGet(found, null, "Start", new object[0], null, null, null)) + Conversions.ToInteger(NewLateBinding.LateGet(found, null, "Length", new object[0], null, null, null)) - 1;
+                                        }
                                         if (copyBack[0])
                                             CheckBox1.Checked = (bool)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(args[0]), typeof(bool));
                                         if (copyBack[1])

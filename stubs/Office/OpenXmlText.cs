@@ -28,16 +28,30 @@ namespace Microsoft.Office.Core
             return path;
         }
 
-        internal static string Replace(string text, string find, string replacement, bool matchCase, bool wholeWord)
+        internal static Regex Pattern(string find, bool matchCase, bool wholeWord)
         {
             string pattern = Regex.Escape(find);
             if (wholeWord)
                 pattern = @"(?<!\w)" + pattern + @"(?!\w)";
-            return Regex.Replace(text, pattern, m => replacement, matchCase ? RegexOptions.None : RegexOptions.IgnoreCase);
+            return new Regex(pattern, matchCase ? RegexOptions.None : RegexOptions.IgnoreCase);
         }
 
-        // Replaces in each paragraph's text, its runs joined; a changed paragraph's text is put
-        // into its first run and the other runs are emptied.
+        internal static string Replace(string text, string find, string replacement, bool matchCase, bool wholeWord)
+        {
+            return Pattern(find, matchCase, wholeWord).Replace(text, m => replacement);
+        }
+
+        // Puts a paragraph's new text into its first run and empties the other runs.
+        internal static void SetText(IList<OpenXmlLeafTextElement> texts, string text)
+        {
+            texts[0].Text = text;
+            foreach (var t in texts.Skip(1))
+                t.Text = "";
+            if (texts[0] is W.Text word)
+                word.Space = SpaceProcessingModeValues.Preserve;
+        }
+
+        // Replaces in each paragraph's text, its runs joined.
         internal static bool Replace(IEnumerable<IEnumerable<OpenXmlLeafTextElement>> paragraphs, string find, string replacement, bool matchCase, bool wholeWord)
         {
             bool changed = false;
@@ -48,11 +62,7 @@ namespace Microsoft.Office.Core
                 string result = Replace(text, find, replacement, matchCase, wholeWord);
                 if (result == text)
                     continue;
-                texts[0].Text = result;
-                foreach (var t in texts.Skip(1))
-                    t.Text = "";
-                if (texts[0] is W.Text word)
-                    word.Space = SpaceProcessingModeValues.Preserve;
+                SetText(texts, result);
                 changed = true;
             }
             return changed;

@@ -1,9 +1,11 @@
 // Stand-in for Microsoft PowerPoint's automation server (Microsoft Office is a host program that
 // isn't here; see README): the members FileReAID calls, working on .pptx files through
 // DocumentFormat.OpenXml.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
+using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using Microsoft.Office.Core;
 using A = DocumentFormat.OpenXml.Drawing;
@@ -107,10 +109,30 @@ namespace Microsoft.Office.Interop.PowerPoint
             this.body = body;
         }
 
-        public TextRange Replace(string FindWhat, string ReplaceWhat, bool MatchCase = false, bool WholeWords = false)
+        // The range's first character (1-based, in the frame's text) and its length.
+        public int Start { get; private set; }
+        public int Length { get; private set; }
+
+        // As in PowerPoint, replaces only the first match that begins after the After'th character
+        // of the frame's text (its paragraphs each ended by a line break), and returns the replaced
+        // text's range, or null when there is no match.
+        public TextRange Replace(string FindWhat, string ReplaceWhat, int After = 0, bool MatchCase = false, bool WholeWords = false)
         {
-            OpenXmlText.Replace(body.Elements<A.Paragraph>().Select(p => p.Descendants<A.Text>()), FindWhat, ReplaceWhat, MatchCase, WholeWords);
-            return this;
+            var pattern = OpenXmlText.Pattern(FindWhat, MatchCase, WholeWords);
+            int start = 0;
+            foreach (var paragraph in body.Elements<A.Paragraph>())
+            {
+                var texts = paragraph.Descendants<A.Text>().ToList<OpenXmlLeafTextElement>();
+                string text = string.Concat(texts.Select(t => t.Text));
+                var match = pattern.Match(text, Math.Min(text.Length, Math.Max(0, After - start)));
+                if (FindWhat.Length > 0 && match.Success)
+                {
+                    OpenXmlText.SetText(texts, text.Remove(match.Index, match.Length).Insert(match.Index, ReplaceWhat));
+                    return new TextRange(body) { Start = start + match.Index + 1, Length = ReplaceWhat.Length };
+                }
+                start += text.Length + 1;
+            }
+            return null;
         }
     }
 }
