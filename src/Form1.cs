@@ -275,11 +275,24 @@ namespace FileReAID
                     {
                         // 实现替换功能。
                         string strline="";
+                        // A file whose bytes aren't UTF-8 is read in the system's ANSI code page (GBK
+                        // on a Chinese Windows); a byte order mark decides over both. The file is
+                        // written back in the encoding it was read in.
+                        System.Text.Encoding encoding = new System.Text.UTF8Encoding(false, true);
+                        try
+                        {
+                            encoding.GetString(File.ReadAllBytes(strExt));
+                        }
+                        catch (System.Text.DecoderFallbackException)
+                        {
+                            encoding = System.Text.Encoding.Default;
+                        }
                         // The reader is disposed when the using block ends, before WriteAllText runs.
                         // This ensures the file is no longer held open when it is overwritten.
-                        using (var reader = new StreamReader(strExt))
+                        using (var reader = new StreamReader(strExt, encoding, true))
                         {
                             strline = reader.ReadToEnd();
+                            encoding = reader.CurrentEncoding;
                             for (A = 0; A <= n; A++)
                             {
                                 // When matching is case-sensitive, a plain string Replace is used.
@@ -300,7 +313,7 @@ namespace FileReAID
                         }
                         // The whole file is rewritten through File.WriteAllText after all pairs have
                         // been applied.
-                        File.WriteAllText(strExt, strline);
+                        File.WriteAllText(strExt, strline, encoding);
                     }
                 }
             }

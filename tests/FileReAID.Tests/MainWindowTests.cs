@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using System.Text;
 using Xunit;
 
 namespace FileReAID.Tests
@@ -18,10 +20,13 @@ namespace FileReAID.Tests
         {
             string a = Write("a.txt", "Price (old) is 1.5 and price is 1x5");
             string b = Write("b.html", "<p>Price (old)</p>");
+            string c = Path.Combine(Dir, "c.xml");
+            File.WriteAllText(c, "<p>价格 1.5</p>", Encoding.Unicode);
             AddPairs("price (old)", "cost", "1.5", "2", "1x5", null);
 
-            Replace(true, false, a, b);
+            Replace(true, false, a, b, c);
             Assert.Equal("Price (old) is 2 and price is ", Read(a));
+            Assert.Equal(Encoding.Unicode.GetPreamble().Concat(Encoding.Unicode.GetBytes("<p>价格 2</p>")), File.ReadAllBytes(c));
             Assert.Equal("<p>Price (old)</p>", Read(b));
             Assert.Equal("已完成", Form.ToolStripStatusLabel1.Text);
 
