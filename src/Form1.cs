@@ -72,7 +72,7 @@ namespace FileReAID
         private void BtnStart_Click(object sender, EventArgs e)
         {
             int n,i,j,k,A;
-            string strExt;
+            string strPath;
             int pageIndex;
             // 首先判断是否含有文件
             if (DGV1.Rows.Count < 1)
@@ -109,19 +109,19 @@ namespace FileReAID
             // application is only launched when at least one file of its type is in the list.
             for (i = 0; i <= k; i++)
             {
-                strExt = Conversions.ToString(DGV1[0, i].Value);
+                strPath = Conversions.ToString(DGV1[0, i].Value);
                 // The type is taken from the last five characters of the path, so both "a.doc" and
                 // "a.docx" match "doc". The order of the checks matters: a path is assigned to the
                 // first test that matches.
-                if (!isword && Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "doc", CompareMethod.Binary) > 0)
+                if (!isword && Strings.InStr(Strings.LCase(Strings.Right(strPath, 5)), "doc", CompareMethod.Binary) > 0)
                 {
                     isword = true;
                 }
-                else if (!isexcel && Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "xls", CompareMethod.Binary) > 0)
+                else if (!isexcel && Strings.InStr(Strings.LCase(Strings.Right(strPath, 5)), "xls", CompareMethod.Binary) > 0)
                 {
                     isexcel = true;
                 }
-                else if (!isppt && Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "ppt", CompareMethod.Binary) > 0)
+                else if (!isppt && Strings.InStr(Strings.LCase(Strings.Right(strPath, 5)), "ppt", CompareMethod.Binary) > 0)
                 {
                     isppt = true;
                 }
@@ -170,36 +170,36 @@ namespace FileReAID
                     // 25. With a single file (k = 0) it shows 100 directly, which avoids dividing by
                     // zero.
                     ToolStripProgressBar1.Value = k > 0 ? (int)Math.Round(i / (double)k * 100d) : 100;
-                    strExt = Conversions.ToString(DGV1[0, i].Value);
-                    if (Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "doc", CompareMethod.Binary) > 0)
+                    strPath = Conversions.ToString(DGV1[0, i].Value);
+                    if (Strings.InStr(Strings.LCase(Strings.Right(strPath, 5)), "doc", CompareMethod.Binary) > 0)
                     {
                         // Word文档
                         if (MyWord == null)
                         {
                             continue;
                         }
-                        MyDoc = MyWord.Documents.Open(strExt, ReadOnly: false, Visible: false);
+                        MyDoc = MyWord.Documents.Open(strPath, ReadOnly: false, Visible: false);
                         for (A = 0; A <= n; A++)
                         {
                             // The Find object is fetched fresh from the whole document content for
                             // each pair, so every pair's formatting and options start from a cleared
                             // state.
-                            Word.Find withBlock = MyDoc.Content.Find;
-                            withBlock.ClearFormatting();
-                            withBlock.Text = DGV2[0, A].Value.ToString();
-                            withBlock.Replacement.ClearFormatting();
-                            withBlock.Replacement.Text = Convert.ToString(DGV2[1, A].Value);
-                            withBlock.MatchCase = CheckBox1.Checked;
-                            withBlock.MatchWholeWord = CheckBox2.Checked;
-                            withBlock.Execute(Replace: Word.WdReplace.wdReplaceAll);
+                            Word.Find find = MyDoc.Content.Find;
+                            find.ClearFormatting();
+                            find.Text = DGV2[0, A].Value.ToString();
+                            find.Replacement.ClearFormatting();
+                            find.Replacement.Text = Convert.ToString(DGV2[1, A].Value);
+                            find.MatchCase = CheckBox1.Checked;
+                            find.MatchWholeWord = CheckBox2.Checked;
+                            find.Execute(Replace: Word.WdReplace.wdReplaceAll);
                         }
 
                         ((Word._Document)MyDoc).Close(Word.WdSaveOptions.wdSaveChanges);
                     }
-                    else if (Strings.InStr( Strings.LCase(Strings.Right(strExt, 5)), "xls", CompareMethod.Binary) > 0)
+                    else if (Strings.InStr( Strings.LCase(Strings.Right(strPath, 5)), "xls", CompareMethod.Binary) > 0)
                     {
                         // Excel文档
-                        ExcelBook1 = MyExcel.Workbooks.Open(strExt,Missing.Value,false);
+                        ExcelBook1 = MyExcel.Workbooks.Open(strPath,Missing.Value,false);
                         // Worksheets is 1-based in Excel, so A runs from 1 up to the sheet count.
                         for (pageIndex = ExcelBook1.Worksheets.Count, A = 1; A <= pageIndex; A += 1)
                         {
@@ -225,17 +225,17 @@ namespace FileReAID
                         ExcelBook1.Save();
                         ((Microsoft.Office.Interop.Excel._Workbook)ExcelBook1).Close(true);
                     }
-                    else if (Strings.InStr(Strings.LCase(Strings.Right( strExt, 5)), "ppt", CompareMethod.Binary) > 0)
+                    else if (Strings.InStr(Strings.LCase(Strings.Right( strPath, 5)), "ppt", CompareMethod.Binary) > 0)
                     {
                         // ppt文件
                         if (Myppt == null)
                         {
                             continue;
                         }
-                        Mypresent = Myppt.Presentations.Open(strExt, Office.MsoTriState.msoFalse, Office.MsoTriState.msoFalse, Office.MsoTriState.msoFalse);
-                        foreach (var sd in Mypresent.Slides)
+                        Mypresent = Myppt.Presentations.Open(strPath, Office.MsoTriState.msoFalse, Office.MsoTriState.msoFalse, Office.MsoTriState.msoFalse);
+                        foreach (var slide in Mypresent.Slides)
                         {
-                            foreach (var shape in (System.Collections.IEnumerable)NewLateBinding.LateGet(sd, null, "Shapes", new object[0], null, null, null))
+                            foreach (var shape in (System.Collections.IEnumerable)NewLateBinding.LateGet(slide, null, "Shapes", new object[0], null, null, null))
                             {
                                 if (Conversions.ToBoolean(NewLateBinding.LateGet(shape, null, "HasTextFrame", new object[0], null, null, null)))
                                 {
@@ -271,17 +271,17 @@ namespace FileReAID
                         Mypresent.Save();
                         Mypresent.Close();
                     }
-                    else if ((Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "txt", CompareMethod.Binary) > 0 | Strings.InStr(Strings.LCase(Strings.Right( strExt, 5)), "html", CompareMethod.Binary) > 0) | Strings.InStr(Strings.LCase(Strings.Right(strExt, 5)), "xml", CompareMethod.Binary) > 0)
+                    else if ((Strings.InStr(Strings.LCase(Strings.Right(strPath, 5)), "txt", CompareMethod.Binary) > 0 | Strings.InStr(Strings.LCase(Strings.Right( strPath, 5)), "html", CompareMethod.Binary) > 0) | Strings.InStr(Strings.LCase(Strings.Right(strPath, 5)), "xml", CompareMethod.Binary) > 0)
                     {
                         // 实现替换功能。
-                        string strline="";
+                        string strText="";
                         // A file whose bytes aren't UTF-8 is read in the system's ANSI code page (GBK
                         // on a Chinese Windows); a byte order mark decides over both. The file is
                         // written back in the encoding it was read in.
                         System.Text.Encoding encoding = new System.Text.UTF8Encoding(false, true);
                         try
                         {
-                            encoding.GetString(File.ReadAllBytes(strExt));
+                            encoding.GetString(File.ReadAllBytes(strPath));
                         }
                         catch (System.Text.DecoderFallbackException)
                         {
@@ -289,9 +289,9 @@ namespace FileReAID
                         }
                         // The reader is disposed when the using block ends, before WriteAllText runs.
                         // This ensures the file is no longer held open when it is overwritten.
-                        using (var reader = new StreamReader(strExt, encoding, true))
+                        using (var reader = new StreamReader(strPath, encoding, true))
                         {
-                            strline = reader.ReadToEnd();
+                            strText = reader.ReadToEnd();
                             encoding = reader.CurrentEncoding;
                             for (A = 0; A <= n; A++)
                             {
@@ -302,18 +302,18 @@ namespace FileReAID
                                 // it is. CheckBox2 has no effect on these text formats.
                                 if (CheckBox1.Checked == true)
                                 {
-                                    strline = strline.Replace(DGV2[0, A].Value.ToString(), Convert.ToString(DGV2[1, A].Value));
+                                    strText = strText.Replace(DGV2[0, A].Value.ToString(), Convert.ToString(DGV2[1, A].Value));
                                 }
                                 else
                                 {
-                                    var Reg = new Regex(Regex.Escape(DGV2[0, A].Value.ToString()), RegexOptions.IgnoreCase);
-                                    strline = Reg.Replace(strline, Convert.ToString(DGV2[1, A].Value).Replace("$", "$$"));
+                                    var regex = new Regex(Regex.Escape(DGV2[0, A].Value.ToString()), RegexOptions.IgnoreCase);
+                                    strText = regex.Replace(strText, Convert.ToString(DGV2[1, A].Value).Replace("$", "$$"));
                                 }
                             }
                         }
                         // The whole file is rewritten through File.WriteAllText after all pairs have
                         // been applied.
-                        File.WriteAllText(strExt, strline, encoding);
+                        File.WriteAllText(strPath, strText, encoding);
                     }
                 }
             }
@@ -715,10 +715,10 @@ namespace FileReAID
             // program associated with its file type.
             if (DGV1.CurrentCell.RowIndex > -1)
             {
-                string splxx = Conversions.ToString(DGV1["Colname", DGV1.CurrentCell.RowIndex].Value);
-                if (File.Exists(splxx))
+                string strPath = Conversions.ToString(DGV1["Colname", DGV1.CurrentCell.RowIndex].Value);
+                if (File.Exists(strPath))
                 {
-                    Interaction.Shell("explorer.exe \"" + splxx + "\"", AppWinStyle.NormalFocus);
+                    Interaction.Shell("explorer.exe \"" + strPath + "\"", AppWinStyle.NormalFocus);
                 }
             }
         }
@@ -837,10 +837,10 @@ namespace FileReAID
         private void 关闭后台Office进程ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var ps = new System.Diagnostics.Process();
-            System.Diagnostics.Process[] PsC = System.Diagnostics.Process.GetProcesses();
-            for (int i = 0; i < PsC.Length; i++)
+            System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcesses();
+            for (int i = 0; i < processes.Length; i++)
             {
-                ps = PsC[i];
+                ps = processes[i];
                 if (Operators.CompareString(ps.ProcessName.ToUpper(), "EXCEL", false) == 0)
                 { ps.Kill(); }
                 if (Operators.CompareString(ps.ProcessName.ToUpper(), "WINWORD", false) == 0)
