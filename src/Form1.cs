@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Management;
 using System.IO;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Excel = Microsoft.Office.Interop.Excel;
@@ -133,7 +132,7 @@ namespace FileReAID
             }
             // The WPSMode setting swaps the ProgID used for the Word-type server on the late-bound
             // CreateObject call below.
-            if (Operators.CompareString(Module1.GetStrFromINI("sec1", "WPSMode", "", Module1.inifile), "True", false) == 0)
+            if (Module1.GetStrFromINI("sec1", "WPSMode", "", Module1.inifile) == "True")
             {
                 DOCapplication = "KWPS.Application";
             }
@@ -142,7 +141,7 @@ namespace FileReAID
             {
                 // When DefaultPPTdoc is "False", no Word or PowerPoint server is created here, and
                 // Word and PowerPoint files are left as they are.
-                if (isword&& Operators.CompareString(Module1.GetStrFromINI("sec1", "DefaultPPTdoc", "", Module1.inifile), "False", false) != 0)
+                if (isword&& Module1.GetStrFromINI("sec1", "DefaultPPTdoc", "", Module1.inifile) != "False")
                 {
                     //提交启用Word
                     MyWord = (Word.Application)Interaction.CreateObject(DOCapplication, "");
@@ -155,7 +154,7 @@ namespace FileReAID
                     MyExcel = (Excel.Application)Interaction.CreateObject("Excel.Application", "");
                     MyExcel.DisplayAlerts = false;
                 }
-                if (isppt && Operators.CompareString(Module1.GetStrFromINI("sec1", "DefaultPPTdoc", "", Module1.inifile), "False", false) != 0)
+                if (isppt && Module1.GetStrFromINI("sec1", "DefaultPPTdoc", "", Module1.inifile) != "False")
                 {
                     //提交启用PowerPoint
                     Myppt = (PPT.Application)Interaction.CreateObject("PowerPoint.Application", "");
@@ -216,14 +215,14 @@ namespace FileReAID
                                     bool[] copyBack = new[] { false, false, false, true };
                                     NewLateBinding.LateCall(cells, null, "Replace", args, new[] { "What", "Replacement", "LookAt", "MatchCase" }, null, copyBack, true);
                                     if (copyBack[3])
-                                        CheckBox1.Checked = (bool)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(args[3]), typeof(bool));
+                                        CheckBox1.Checked = Conversions.ToBoolean(args[3]);
                                 }
                             }
                             cells = null;
                         }
 
                         ExcelBook1.Save();
-                        ((Microsoft.Office.Interop.Excel._Workbook)ExcelBook1).Close(true);
+                        ((Excel._Workbook)ExcelBook1).Close(true);
                     }
                     else if (Strings.InStr(Strings.LCase(Strings.Right( strPath, 5)), "ppt", CompareMethod.Binary) > 0)
                     {
@@ -258,9 +257,9 @@ namespace FileReAID
                                             args[2] = Conversions.ToInteger(NewLateBinding.LateGet(found, null, "Start", new object[0], null, null, null)) + Conversions.ToInteger(NewLateBinding.LateGet(found, null, "Length", new object[0], null, null, null)) - 1;
                                         }
                                         if (copyBack[0])
-                                            CheckBox1.Checked = (bool)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(args[0]), typeof(bool));
+                                            CheckBox1.Checked = Conversions.ToBoolean(args[0]);
                                         if (copyBack[1])
-                                            CheckBox2.Checked = (bool)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(args[1]), typeof(bool));
+                                            CheckBox2.Checked = Conversions.ToBoolean(args[1]);
                                     }
                                 }
                             }
@@ -454,7 +453,7 @@ namespace FileReAID
                         for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
                         {
                             DGV1.Rows.Add();
-                            DGV1[0, i].Value = RuntimeHelpers.GetObjectValue(ListBox5.Items[A]);
+                            DGV1[0, i].Value = ListBox5.Items[A];
                             i = i + 1;
                         }
                     }
@@ -474,7 +473,7 @@ namespace FileReAID
                         for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
                         {
                             DGV1.Rows.Add();
-                            DGV1[0, i].Value = RuntimeHelpers.GetObjectValue(ListBox5.Items[A]);
+                            DGV1[0, i].Value = ListBox5.Items[A];
                             i = i + 1;
                         }
                     }
@@ -494,7 +493,7 @@ namespace FileReAID
                         for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
                         {
                             DGV1.Rows.Add();
-                            DGV1[0, i].Value = RuntimeHelpers.GetObjectValue(ListBox5.Items[A]);
+                            DGV1[0, i].Value = ListBox5.Items[A];
                             i = i + 1;
                         }
                     }
@@ -513,7 +512,7 @@ namespace FileReAID
                         for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
                         {
                             DGV1.Rows.Add();
-                            DGV1[0, i].Value = RuntimeHelpers.GetObjectValue(ListBox5.Items[A]);
+                            DGV1[0, i].Value = ListBox5.Items[A];
                             i = i + 1;
                         }
                     }
@@ -532,7 +531,7 @@ namespace FileReAID
                         for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
                         {
                             DGV1.Rows.Add();
-                            DGV1[0, i].Value = RuntimeHelpers.GetObjectValue(ListBox5.Items[A]);
+                            DGV1[0, i].Value = ListBox5.Items[A];
                             i = i + 1;
                         }
                     }
@@ -551,7 +550,7 @@ namespace FileReAID
                         for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
                         {
                             DGV1.Rows.Add();
-                            DGV1[0, i].Value = RuntimeHelpers.GetObjectValue(ListBox5.Items[A]);
+                            DGV1[0, i].Value = ListBox5.Items[A];
                             i = i + 1;
                         }
                     }
@@ -841,13 +840,13 @@ namespace FileReAID
             for (int i = 0; i < processes.Length; i++)
             {
                 ps = processes[i];
-                if (Operators.CompareString(ps.ProcessName.ToUpper(), "EXCEL", false) == 0)
+                if (ps.ProcessName.ToUpper() == "EXCEL")
                 { ps.Kill(); }
-                if (Operators.CompareString(ps.ProcessName.ToUpper(), "WINWORD", false) == 0)
+                if (ps.ProcessName.ToUpper() == "WINWORD")
                 { ps.Kill(); }
-                if (Operators.CompareString(ps.ProcessName.ToUpper(), "POWERPNT", false) == 0)
+                if (ps.ProcessName.ToUpper() == "POWERPNT")
                 { ps.Kill(); }
-                if (Operators.CompareString(ps.ProcessName.ToUpper(), "WPS", false) == 0)
+                if (ps.ProcessName.ToUpper() == "WPS")
                 { ps.Kill(); }
             }
         }
