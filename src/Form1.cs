@@ -72,7 +72,6 @@ namespace FileReAID
         {
             int n,i,j,k,A;
             string strPath;
-            int pageIndex;
             // 首先判断是否含有文件
             if (DGV1.Rows.Count < 1)
             {
@@ -200,7 +199,7 @@ namespace FileReAID
                         // Excel文档
                         ExcelBook1 = MyExcel.Workbooks.Open(strPath,Missing.Value,false);
                         // Worksheets is 1-based in Excel, so A runs from 1 up to the sheet count.
-                        for (pageIndex = ExcelBook1.Worksheets.Count, A = 1; A <= pageIndex; A += 1)
+                        for (A = 1; A <= ExcelBook1.Worksheets.Count; A++)
                         {
                             // Cells is read through late binding, so a member-name typo here only
                             // fails at run time.
@@ -347,7 +346,6 @@ namespace FileReAID
         private void DGV1_DragDrop(object sender, DragEventArgs e)
         {
             int i;
-            int n;
             int A;
             // 添加文档      
             i = DGV1.Rows.Count;
@@ -448,9 +446,7 @@ namespace FileReAID
                         ListBox5.Items.Clear();
                         Module1.GetAllFiles(s, "doc");
                         Module1.GetAllFiles(s, "docx");
-                        // n is reused here as the last ListBox5 index. When a folder has no
-                        // matches, n is -1 and nothing is added.
-                        for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
+                        for (A = 0; A < ListBox5.Items.Count; A++)
                         {
                             DGV1.Rows.Add();
                             DGV1[0, i].Value = ListBox5.Items[A];
@@ -470,7 +466,7 @@ namespace FileReAID
                         ListBox5.Items.Clear();
                         Module1.GetAllFiles(s, "xls");
                         Module1.GetAllFiles(s, "xlsx");
-                        for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
+                        for (A = 0; A < ListBox5.Items.Count; A++)
                         {
                             DGV1.Rows.Add();
                             DGV1[0, i].Value = ListBox5.Items[A];
@@ -490,7 +486,7 @@ namespace FileReAID
                         ListBox5.Items.Clear();
                         Module1.GetAllFiles(s, "ppt");
                         Module1.GetAllFiles(s, "pptx");
-                        for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
+                        for (A = 0; A < ListBox5.Items.Count; A++)
                         {
                             DGV1.Rows.Add();
                             DGV1[0, i].Value = ListBox5.Items[A];
@@ -509,7 +505,7 @@ namespace FileReAID
                     {
                         ListBox5.Items.Clear();
                         Module1.GetAllFiles(s, "txt");
-                        for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
+                        for (A = 0; A < ListBox5.Items.Count; A++)
                         {
                             DGV1.Rows.Add();
                             DGV1[0, i].Value = ListBox5.Items[A];
@@ -528,7 +524,7 @@ namespace FileReAID
                     {
                         ListBox5.Items.Clear();
                         Module1.GetAllFiles(s, "html");
-                        for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
+                        for (A = 0; A < ListBox5.Items.Count; A++)
                         {
                             DGV1.Rows.Add();
                             DGV1[0, i].Value = ListBox5.Items[A];
@@ -547,7 +543,7 @@ namespace FileReAID
                     {
                         ListBox5.Items.Clear();
                         Module1.GetAllFiles(s, "xml");
-                        for (n = ListBox5.Items.Count - 1, A = 0; A <= n; A++)
+                        for (A = 0; A < ListBox5.Items.Count; A++)
                         {
                             DGV1.Rows.Add();
                             DGV1[0, i].Value = ListBox5.Items[A];
@@ -815,7 +811,6 @@ namespace FileReAID
 
         private void ButtonCopy_Click(object sender, EventArgs e)
         {
-            string clipboard = Clipboard.GetText();
             Clipboard.SetText(TextBoxSN.Text);
         }
 
@@ -835,11 +830,10 @@ namespace FileReAID
         /// </summary>
         private void 关闭后台Office进程ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var ps = new System.Diagnostics.Process();
             System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcesses();
             for (int i = 0; i < processes.Length; i++)
             {
-                ps = processes[i];
+                var ps = processes[i];
                 if (ps.ProcessName.ToUpper() == "EXCEL")
                 { ps.Kill(); }
                 if (ps.ProcessName.ToUpper() == "WINWORD")
