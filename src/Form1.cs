@@ -277,17 +277,18 @@ namespace FileReAID
                         // on a Chinese Windows); a byte order mark decides over both. The file is
                         // written back in the encoding it was read in.
                         System.Text.Encoding encoding = new System.Text.UTF8Encoding(false, true);
+                        byte[] bytes = File.ReadAllBytes(strPath);
                         try
                         {
-                            encoding.GetString(File.ReadAllBytes(strPath));
+                            encoding.GetString(bytes);
                         }
                         catch (System.Text.DecoderFallbackException)
                         {
                             encoding = System.Text.Encoding.Default;
                         }
-                        // The reader is disposed when the using block ends, before WriteAllText runs.
-                        // This ensures the file is no longer held open when it is overwritten.
-                        using (var reader = new StreamReader(strPath, encoding, true))
+                        // The reader works on the bytes already read, so the file is read once and is
+                        // not held open when WriteAllText overwrites it.
+                        using (var reader = new StreamReader(new MemoryStream(bytes), encoding, true))
                         {
                             strText = reader.ReadToEnd();
                             encoding = reader.CurrentEncoding;
